@@ -1,0 +1,18 @@
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class LetreroPuntaje_old : MonoBehaviour
+{
+	public virtual void  OnGUI ()
+	{
+		// Needs a scene object named "Puntaje", looked up on every GUI pass.
+		GameObject mostrarPuntaje = GameObject.Find("Puntaje");
+		mostrarPuntaje.guiText.text = new string(System.Char.MinValue, 0) + ElementoElegido.score;
+	}
+	
+	public virtual void  Main ()
+	{
+	}
+}

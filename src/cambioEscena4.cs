@@ -1,0 +1,28 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class cambioEscena4 : MonoBehaviour
+{
+    public int tiempo = 3;
+    public string myLevel;
+    public virtual IEnumerator Start()
+    {
+        // Both the timer and a key press lead to Museo.
+        yield return new WaitForSeconds(tiempo);
+        Application.LoadLevel("Museo");
+    }
+    public virtual void Update()
+    {
+        // anyKeyDown also fires on mouse buttons, so any key or click skips to Museo.
+        if (Input.anyKeyDown)
+        {
+            Application.LoadLevel("Museo");
+        };
+    }
+    public virtual void OnGUI()
+    {
+        // Drawn 100 by 30 in the bottom-right corner.
+        GUI.Button(new Rect(((float)Screen.width - 100), ((float)Screen.height - 30), (float)100, (float)30), "Saltar intro");
+    }
+}

@@ -1,0 +1,43 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class creditos : MonoBehaviour
+{
+	public virtual void  Start ()
+	{
+		StartCoroutine(callScene());
+	}
+	
+	public virtual void  Update ()
+	{
+	}
+	
+	public virtual void  OnGUI ()
+	{
+		// Fixed-size boxes, staggered to the right as they go down.
+		GUI.Box(new Rect((int)10, (int)10, (int)250, (int)28), "Dirección:  Laura Méndez");
+		GUI.Box(new Rect((int)20, (int)40, (int)250, (int)28), "Arte:  Tomás Rivera");
+		GUI.Box(new Rect((int)30, (int)70, (int)250, (int)28), "3D:  Sergio Luna");
+		GUI.Box(new Rect((int)50, (int)100, (int)250, (int)28), "Programación:  Pablo Ortega");
+	}
+	
+	/// <summary>
+	/// After ten seconds returns to the museum with the last room marked as reached and the sign
+	/// suppressed.
+	/// </summary>
+	public virtual IEnumerator  callScene ()
+	{
+		yield return new WaitForSeconds(10);
+		SalaActivarFin.sLetreroSalaNoActivar = true;
+		SalaActivarFin.sl5 = true;
+		Application.LoadLevel("museo");
+	}
+	
+	public virtual void  Main ()
+	{
+	}
+}

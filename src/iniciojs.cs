@@ -1,0 +1,355 @@
+[System.Serializable]
+public class iniciojs : UnityEngine.MonoBehaviour
+{
+	[System.NonSerialized]
+	public static  string URL = "http://games.example/sites/default/files/prueba.php";
+
+	[System.NonSerialized]
+	public static  string UrlName = "http://games.example/unity/getName.php?";
+
+	[System.NonSerialized]
+	public static  string UrlMaxPuntuacion = "http://games.example/unity/getPuntuacionMaxima.php?";
+
+	[System.NonSerialized]
+	public static  int uidphp;
+
+	[System.NonSerialized]
+	public static  string sUsuario = string.Empty;
+
+	[System.NonSerialized]
+	public static  string sName = string.Empty;
+
+	[System.NonSerialized]
+	public static  string NombreJugador = string.Empty;
+
+	[System.NonSerialized]
+	public static  object juegoPuntajeUsuario;
+
+	[System.NonSerialized]
+	public static  object juegoEstado;
+
+	[System.NonSerialized]
+	public static  object PuntajeUsuarioMax;
+
+	[System.NonSerialized]
+	public static  int puntajephp;
+
+	[System.NonSerialized]
+	public static  int identificadorJuego;
+
+	[System.NonSerialized]
+	public static  int salasAbiertas;
+
+	[System.NonSerialized]
+	public static  bool usuarioDatos;
+
+	[System.NonSerialized]
+	public static  bool partidaGuardada;
+
+	[System.NonSerialized]
+	public static  bool cargarPartida;
+
+	public virtual void  Start (  )  {
+	}
+
+	public virtual void  Update (  )  {
+	}
+
+	/// <summary>
+	/// Reads the user id from a portal page, then starts the name and state lookup. The reply is
+	/// split on '$' into segments and each segment on '*' into fields.
+	/// </summary>
+	public virtual System.Collections.IEnumerator  getidSession (  ) 
+	{
+		UnityScript.Lang.Array formText = new UnityScript.Lang.Array();
+		UnityEngine.WWW w = new UnityEngine.WWW("http://games.example/canales/espacio/ordena-el-cibermuseo");
+		yield return (UnityEngine.WWW)w;
+		if (w.error != default(string))
+		{
+			UnityEngine.MonoBehaviour.print(w.error);
+		}
+		else
+		{
+			System.Char returnCharP = (System.Char)((System.String)(((System.String)"$"))==null? default(System.Char) : ((System.String)(((System.String)"$"))).ToCharArray()[0]);
+			System.Char commaCharP = (System.Char)((System.String)(((System.String)"*"))==null? default(System.Char) : ((System.String)(((System.String)"*"))).ToCharArray()[0]);
+			System.String[] dataLinesP = w.text.Split(returnCharP);
+			System.Collections.ArrayList buildDataPairsP = new System.Collections.ArrayList();
+			int f = 0;
+			System.String[] i = (System.String[])dataLinesP;
+			int j = ((System.Array)i).Length;
+			while (f < j)
+			{
+				System.String[] dataPairP = i[f].Split(commaCharP);
+				buildDataPairsP.Add((System.Object)dataPairP);
+				f++;
+			}
+			object[] dataPairsP = (object[])(((object[])(buildDataPairsP.ToArray())));
+			if (((System.Array)dataPairsP).Length > 1)
+			{
+				// Takes the first '*'-separated field of the second '$' segment as the user id; a
+				// page with no '$' leaves the id unset and starts nothing.
+				object k = Boo.Lang.Runtime.RuntimeServices.GetSlice(dataPairsP[1], string.Empty, new object[]{(System.Object)System.Int32.Parse("0")});
+				if (!((k is System.String))) k =Boo.Lang.Runtime.RuntimeServices.Coerce(k, typeof(string));
+				iniciojs.sUsuario = ((string)k);
+				// int.Parse throws on a non-numeric field, so the coroutine ends here and
+				// GetNameEstado is never started.
+				iniciojs.uidphp = System.Int32.Parse(iniciojs.sUsuario);
+				w.Dispose();
+				this.StartCoroutine_Auto(this.GetNameEstado(iniciojs.sUsuario));
+			}
+		}
+	}
+
+	/// <summary>
+	/// Alternative id source: the whole response body is taken as the id.
+	/// </summary>
+	public virtual System.Collections.IEnumerator  GetUsuarioDrupal (  ) 
+	{
+		UnityEngine.WWW w = new UnityEngine.WWW(URL);
+		yield return (UnityEngine.WWW)w;
+		if (w.error != default(string))
+		{
+			UnityEngine.Debug.Log((("no hay datos" + w.error)));
+		}
+		else
+		{
+			iniciojs.sUsuario = w.text;
+			this.StartCoroutine_Auto(this.GetNameEstado(iniciojs.sUsuario));
+			// The lookup is started before this parse, so a non-numeric response still runs
+			// GetNameEstado even though uidphp stays unchanged.
+			iniciojs.uidphp = System.Int32.Parse(iniciojs.sUsuario);
+		}
+	}
+
+	/// <summary>
+	/// Fetches the saved record for the user. With a record it fills the player fields and goes on
+	/// to the best score; without one it falls back to GetName.
+	/// </summary>
+	public virtual System.Collections.IEnumerator  GetNameEstado ( System.Object sUsuario ) 
+	{
+		// Fixed game id and op 0 select the full saved-game record for this user.
+		System.Int32 idJuego = (int)4;
+		System.Int32 op = (int)0;
+		string envioDatosE = UrlName + "sUsuario=" + UnityEngine.WWW.EscapeURL(((System.String)(Boo.Lang.Runtime.RuntimeServices.Coerce(sUsuario, typeof(string)))))+ "&op=" + op + "&idJuego=" + idJuego;
+		UnityEngine.WWW wE = new UnityEngine.WWW(envioDatosE);
+		yield return (UnityEngine.WWW)wE;
+		if (wE.error != default(string))
+		{
+			UnityEngine.Debug.Log((("no hay datos" + wE.error)));
+		}
+		else
+		{
+			System.Char returnCharE = (System.Char)((System.String)(((System.String)"\n"))==null? default(System.Char) : ((System.String)(((System.String)"\n"))).ToCharArray()[0]);
+			System.Char commaCharE = (System.Char)((System.String)(((System.String)","))==null? default(System.Char) : ((System.String)(((System.String)","))).ToCharArray()[0]);
+			System.String[] dataLinesE = wE.text.Split(returnCharE);
+			System.Collections.ArrayList buildDataPairsE = new System.Collections.ArrayList();
+			int f = 0;
+			System.String[] i = (System.String[])dataLinesE;
+			int j = ((System.Array)i).Length;
+			while (f < j)
+			{
+				System.String[] dataPairE = i[f].Split(commaCharE);
+				buildDataPairsE.Add((System.Object)dataPairE);
+				f++;
+			}
+			object[] dataPairsE = (object[])(((object[])(buildDataPairsE.ToArray())));
+			// More than one line means the server returned a record; a single line with no newline
+			// is treated as an unknown player and falls through to GetName.
+			if (dataPairsE.Length > 1)
+			{
+				// Only the first line is read: fields 0 to 4 are name, game id, open rooms, saved
+				// score and state, in that order.
+				object k = Boo.Lang.Runtime.RuntimeServices.GetSlice(dataPairsE[0], string.Empty, new object[]{(System.Object)0});
+				if (!((k is System.String))) k =Boo.Lang.Runtime.RuntimeServices.Coerce(k, typeof(string));
+				iniciojs.NombreJugador = ((string)k);
+				object l = Boo.Lang.Runtime.RuntimeServices.GetSlice(dataPairsE[0], string.Empty, new object[]{(System.Object)1});
+				if (!((l is System.String))) l =Boo.Lang.Runtime.RuntimeServices.Coerce(l, typeof(string));
+				// Each numeric field goes through int.Parse, so a blank or non-numeric value
+				// throws and stops the chain before GetMaxPuntaje and cargarPartida are reached.
+				iniciojs.identificadorJuego = System.Int32.Parse(((string)l));
+				UnityEngine.Debug.Log((("identificadorJuego:" + iniciojs.identificadorJuego)));
+				object x = Boo.Lang.Runtime.RuntimeServices.GetSlice(dataPairsE[0], string.Empty, new object[]{(System.Object)2});
+				if (!((x is System.String))) x =Boo.Lang.Runtime.RuntimeServices.Coerce(x, typeof(string));
+				iniciojs.salasAbiertas = System.Int32.Parse(((string)x));
+				UnityEngine.Debug.Log((("salasAbiertas: " + iniciojs.salasAbiertas)));
+				object y = Boo.Lang.Runtime.RuntimeServices.GetSlice(dataPairsE[0], string.Empty, new object[]{(System.Object)3});
+				if (!((y is System.String))) y =Boo.Lang.Runtime.RuntimeServices.Coerce(y, typeof(string));
+				iniciojs.juegoPuntajeUsuario = (object)System.Int32.Parse(((string)y));
+				UnityEngine.Debug.Log((("juegoPuntajeUsuario: " + iniciojs.juegoPuntajeUsuario)));
+				object z = Boo.Lang.Runtime.RuntimeServices.GetSlice(dataPairsE[0], string.Empty, new object[]{(System.Object)4});
+				if (!((z is System.String))) z =Boo.Lang.Runtime.RuntimeServices.Coerce(z, typeof(string));
+				iniciojs.juegoEstado = (object)System.Int32.Parse(((string)z));
+				UnityEngine.Debug.Log((("juegoEstado: " + iniciojs.juegoEstado)));
+				this.StartCoroutine_Auto(this.GetMaxPuntaje(sUsuario));
+				// Set only after all five fields parsed, so a true value means a full saved record
+				// was read.
+				iniciojs.cargarPartida = true;
+				UnityEngine.Debug.Log((("caso 1 NombreJugador: " + iniciojs.NombreJugador)));
+			}
+			else
+			{
+				this.StartCoroutine_Auto(this.GetName(sUsuario));
+			}
+		}
+	}
+
+	/// <summary>
+	/// Fallback for a player with no saved record: gets the name only, hides the load screen, then
+	/// fetches the best score.
+	/// </summary>
+	public virtual System.Collections.IEnumerator  GetName ( System.Object sUsuario ) 
+	{
+		// Cleared before the request so a failed or missing record never leaves an earlier true
+		// value in place.
+		iniciojs.cargarPartida = false;
+		// Op 1 asks only for the name, with no game id.
+		System.Int32 op = (int)1;
+		string envioDatosA = UrlName + "sUsuario=" + UnityEngine.WWW.EscapeURL(((System.String)(Boo.Lang.Runtime.RuntimeServices.Coerce(sUsuario, typeof(string)))))+ "&op=" + op;
+		UnityEngine.Debug.Log((("s:" + envioDatosA)));
+		UnityEngine.WWW wD = new UnityEngine.WWW(envioDatosA);
+		yield return (UnityEngine.WWW)wD;
+		if (wD.error != default(string))
+		{
+			UnityEngine.Debug.Log((("no hay datos" + wD.error)));
+		}
+		else
+		{
+			System.Char returnCharDa = (System.Char)((System.String)(((System.String)"\n"))==null? default(System.Char) : ((System.String)(((System.String)"\n"))).ToCharArray()[0]);
+			System.Char commaCharDa = (System.Char)((System.String)(((System.String)","))==null? default(System.Char) : ((System.String)(((System.String)","))).ToCharArray()[0]);
+			System.String[] dataLinesDa = wD.text.Split(returnCharDa);
+			System.Collections.ArrayList buildDataPairsDa = new System.Collections.ArrayList();
+			int f = 0;
+			System.String[] i = (System.String[])dataLinesDa;
+			int j = ((System.Array)i).Length;
+			while (f < j)
+			{
+				System.String[] dataPairDa = i[f].Split(commaCharDa);
+				buildDataPairsDa.Add((System.Object)dataPairDa);
+				f++;
+			}
+			object[] dataPairsDa = (object[])(((object[])(buildDataPairsDa.ToArray())));
+			// Unlike GetNameEstado this does not check the line count; the first field of the
+			// first line is taken even if the response is empty, giving an empty name.
+			object x = Boo.Lang.Runtime.RuntimeServices.GetSlice(dataPairsDa[0], string.Empty, new object[]{(System.Object)System.Int32.Parse("0")});
+			if (!((x is System.String))) x =Boo.Lang.Runtime.RuntimeServices.Coerce(x, typeof(string));
+			iniciojs.NombreJugador = ((string)x);
+			UnityEngine.Debug.Log((("caso 2 NombreJugador:" + iniciojs.NombreJugador)));
+			// The load screen is hidden only on success; on a request error it stays as it was.
+			this.DesactivarCargarJuego();
+		}
+		// Runs after both the error and success branches, so the best score is fetched even when
+		// the name lookup fails.
+		this.StartCoroutine_Auto(this.GetMaxPuntaje(sUsuario));
+	}
+
+	/// <summary>
+	/// Stores the raw reply in sName and the first field of the first line as the best score, then
+	/// parses it into puntajephp.
+	/// </summary>
+	public virtual System.Collections.IEnumerator GetMaxPuntaje ( System.Object sUsuario ) 
+	{
+		System.Int32 op = (int)4;
+		// The literal 4 is sent as idJuego; identificadorJuego read from the server is not used
+		// here.
+		string UrlSend = UrlMaxPuntuacion + "sUsuario=" + UnityEngine.WWW.EscapeURL(((System.String)(Boo.Lang.Runtime.RuntimeServices.Coerce(sUsuario, typeof(string)))))+ "&idJuego=" + op;
+		UnityEngine.WWW wN = new UnityEngine.WWW(UrlSend);
+		yield return (UnityEngine.WWW)wN;
+		if (wN.error != default(string))
+		{
+			UnityEngine.MonoBehaviour.print(wN.error);
+		}
+		else
+		{
+			System.Char returnCharNames = (System.Char)((System.String)(((System.String)"\n"))==null? default(System.Char) : ((System.String)(((System.String)"\n"))).ToCharArray()[0]);
+			System.Char commaCharNames = (System.Char)((System.String)(((System.String)","))==null? default(System.Char) : ((System.String)(((System.String)","))).ToCharArray()[0]);
+			System.String[] dataLinesNames = wN.text.Split(returnCharNames);
+			System.Collections.ArrayList buildDataPairsNames = new System.Collections.ArrayList();
+			int f = 0;
+			System.String[] i = (System.String[])dataLinesNames;
+			int j = ((System.Array)i).Length;
+			while (f < j)
+			{
+				System.String[] dataPairNames = i[f].Split(commaCharNames);
+				buildDataPairsNames.Add((System.Object)dataPairNames);
+				f++;
+			}
+			object[] dataPairsNames = (object[])(((object[])(buildDataPairsNames.ToArray())));
+			iniciojs.sName = wN.text;
+			// A single line means no score record, so the best score defaults to "0".
+			if (dataPairsNames.Length == 1)
+			{
+				iniciojs.PuntajeUsuarioMax = "0";
+			}
+			else
+			{
+				iniciojs.PuntajeUsuarioMax = Boo.Lang.Runtime.RuntimeServices.GetSlice(dataPairsNames[0], string.Empty, new object[]{(System.Object)System.Int32.Parse("0")});
+			}
+		}
+		// Runs even after a request error; PuntajeUsuarioMax then keeps its earlier value, and if
+		// it was never set the parse below can throw.
+		object k = iniciojs.PuntajeUsuarioMax;
+		if (!((k is System.String))) k =Boo.Lang.Runtime.RuntimeServices.Coerce(k, typeof(string));
+		iniciojs.puntajephp = System.Int32.Parse(((string)k));
+	}
+
+	/// <summary>
+	/// Each object is looked up by name and skipped when absent, so scenes without these elements
+	/// do not throw.
+	/// </summary>
+	public virtual void  DesactivarCargarJuego (  ) 
+	{
+		UnityEngine.GameObject f;
+		if ((bool)UnityEngine.GameObject.Find("pantallaCargarDatos"))
+		{
+			f = UnityEngine.GameObject.Find("pantallaCargarDatos");
+			f.guiTexture.enabled = false;
+		}
+		if ((bool)UnityEngine.GameObject.Find("btnContinuar"))
+		{
+			f = UnityEngine.GameObject.Find("btnContinuar");
+			f.guiTexture.enabled = false;
+		}
+		if ((bool)UnityEngine.GameObject.Find("btnNuevo"))
+		{
+			f = UnityEngine.GameObject.Find("btnNuevo");
+			f.guiTexture.enabled = false;
+		}
+		if ((bool)UnityEngine.GameObject.Find("imgHacer"))
+		{
+			f = UnityEngine.GameObject.Find("imgHacer");
+			f.guiTexture.enabled = false;
+		}
+	}
+
+	/// <summary>
+	/// Mirror of DesactivarCargarJuego, turning the same four textures back on.
+	/// </summary>
+	public virtual void  ActivarCargarJuego (  ) 
+	{
+		UnityEngine.GameObject f;
+		if ((bool)UnityEngine.GameObject.Find("pantallaCargarDatos"))
+		{
+			f = UnityEngine.GameObject.Find("pantallaCargarDatos");
+			f.guiTexture.enabled = true;
+		}
+		if ((bool)UnityEngine.GameObject.Find("btnContinuar"))
+		{
+			f = UnityEngine.GameObject.Find("btnContinuar");
+			f.guiTexture.enabled = true;
+		}
+		if ((bool)UnityEngine.GameObject.Find("btnNuevo"))
+		{
+			f = UnityEngine.GameObject.Find("btnNuevo");
+			f.guiTexture.enabled = true;
+		}
+		if ((bool)UnityEngine.GameObject.Find("imgHacer"))
+		{
+			f = UnityEngine.GameObject.Find("imgHacer");
+			f.guiTexture.enabled = true;
+		}
+	}
+
+	public virtual void  Main (  ) 
+	{
+	}
+}

@@ -1,0 +1,28 @@
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class microSound : MonoBehaviour
+{
+	public AudioClip clip;
+    
+	public virtual void  Start ()
+	{
+		ElementoElegido.SoundMicro = false;
+	}
+	
+	public virtual void  Update ()
+	{
+		bool verdadSonidoMicro = true;
+		// Keeps replaying every frame while the flag stays true.
+		if (ElementoElegido.SoundMicro == verdadSonidoMicro)
+		{
+			AudioSource.PlayClipAtPoint(this.clip, new Vector3(1, 1, 1));
+		}
+	}
+	
+	public virtual void  Main ()
+	{
+	}
+}
