@@ -635,8 +635,8 @@ public class LetreroSala:MonoBehaviour{
 				}
 				if(a1==resto && a2==resto && a3==resto && a4==resto && a5==resto){
 					GUI.color=Color.green;
-					// SalaActivarFin.estado picks which of the two final messages is shown.
-					if(SalaActivarFin.estado == false)
+					// SalaActivarFin.escenaFinal picks which of the two final messages is shown.
+					if(SalaActivarFin.escenaFinal == false)
 					{
 						GUI.Label(new Rect(Screen.width/10+100,Screen.height-80,200,100),"Ya puedes entrar a la Sala Cinco ");
 					}else
