@@ -1,15 +1,20 @@
-// The start: does the engine's part. It builds the build's levels (Scenes.cs), loads level 0 as
-// the engine's player does, then plays from commands read one a line until the input ends.
+// The start: does the engine's part. It starts the score server stand-in and points WWW at it,
+// builds the build's levels (Scenes.cs), loads level 0 as the engine's player does, then plays
+// from commands read one a line until the input ends.
 // After each command it prints the console; identical lines print once with their count.
 using System;
 using System.Globalization;
 using System.Linq;
+using Stubs;
 using UnityEngine;
 
 public static class Program
 {
+    static readonly ScoreServer server = new ScoreServer();
+
     public static void Main()
     {
+        Engine.ServerBase = server.BaseAddress;
         Scenes.Register();
         Application.LoadLevel(0);
         Engine.Frame();
@@ -55,8 +60,9 @@ public static class Program
                 GameObject g = GameObject.Find(rest);
                 System.Console.WriteLine(g ? rest + " at " + g.transform.position : rest + " is not there");
                 break;
+            case "login": server.Login(int.Parse(words[1]), string.Join(" ", words.Skip(2))); break;
             case "objects": System.Console.WriteLine(string.Join(", ", Engine.Objects.Select(o => o.name))); break;
-            default: System.Console.WriteLine("? commands: frames N, seconds S, click NAME, button TEXT, key NAME, axis NAME VALUE, touch A B, send NAME METHOD [ARG], stream LEVEL PROGRESS, load LEVEL, show, find NAME, objects"); break;
+            default: System.Console.WriteLine("? commands: frames N, seconds S, click NAME, button TEXT, key NAME, axis NAME VALUE, touch A B, send NAME METHOD [ARG], stream LEVEL PROGRESS, load LEVEL, show, find NAME, objects, login UID NAME"); break;
         }
     }
 

@@ -83,6 +83,7 @@ public class dbScoreLevel : MonoBehaviour {
 			validarPuntaje=puntajephpN;
 		}
 		idgame=4;		
+		Puntaje();
 	}
 	public void Puntaje ()
 	{
@@ -122,7 +123,7 @@ public class dbScoreLevel : MonoBehaviour {
 			 {
 				leerIdentificadorJuego=true;
 				op=1;
-				StartCoroutine (postScore(iniciojs.uidphp,idgame,ElementoElegido.score,estado,SalaActivarFin.sLetreroSala,op,(int)identificadorJuego)); // Envíando los parametros para guardar puntaje
+				StartCoroutine (postScore(iniciojs.uidphp,idgame,ElementoElegido.score,estado,salaGuardada,op,(int)identificadorJuego)); // Envíando los parametros para guardar puntaje
 				StartCoroutine (postScoreMax(iniciojs.uidphp,idgame,ElementoElegido.score,op)); // Envíando los parametros para guardar el score máximo
 				Debug.Log("Case Uno: nueva puntuacion y puntajemaximo");
 				StartCoroutine (funcionIdentificadorJuego(iniciojs.uidphp));

@@ -50,6 +50,7 @@ public class iniciojs : UnityEngine.MonoBehaviour
 	public static  bool cargarPartida;
 
 	public virtual void  Start (  )  {
+		this.StartCoroutine_Auto(this.getidSession());
 	}
 
 	public virtual void  Update (  )  {

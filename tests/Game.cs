@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Reflection;
+using Stubs;
 using UnityEngine;
 using Xunit;
 
@@ -16,13 +17,29 @@ static class Game
         .Where(f => !f.IsLiteral && !f.IsInitOnly)
         .Select(f => (f, f.GetValue(null))).ToArray();
 
-    /// <summary>A fresh start, then the level loaded and its first frame run; setup runs before the load.</summary>
-    public static void Load(string level, Action setup = null)
+    /// <summary>The score server and portal that WWW reaches.</summary>
+    public static ScoreServer Server { get; private set; }
+
+    /// <summary>A fresh start, with an empty score server unless told to keep it, then the level loaded
+    /// and its first frame run; setup runs before the load.</summary>
+    public static void Load(string level, Action setup = null, bool sameServer = false)
     {
         foreach ((FieldInfo field, object value) in initial) field.SetValue(null, value);
         Engine.Reset();
+        if (!sameServer)
+        {
+            Server?.Dispose();
+            Server = new ScoreServer();
+            Engine.ServerBase = Server.BaseAddress;
+        }
         Scenes.Register();
         setup?.Invoke();
+        Go(level);
+    }
+
+    /// <summary>Loads a level as the scripts do, keeping every static, and runs its first frame.</summary>
+    public static void Go(string level)
+    {
         Application.LoadLevel(level);
         Engine.Frame();
     }
