@@ -25,8 +25,6 @@ namespace UnityEngine
         public static void Destroy(Object obj) => Engine.Destroy(obj);
 
         internal Object Copy() => (Object)MemberwiseClone();
-
-        public override string ToString() => name + " (" + GetType().Name + ")";
     }
 
     public sealed class GameObject : Object
