@@ -108,7 +108,6 @@ namespace UnityEngine
                             moveDirection = other.transform.position - mover.transform.position,
                         });
             }
-            Sweep();
         }
 
         public static void Frames(int count)
