@@ -14,15 +14,15 @@ public class followAstrid : MonoBehaviour {
 	
 	public  void Update  (){
 		
-		float Distance = 0;
+		float Distance = Mathf.Infinity;
 		if (other) {
 			Distance = Vector3.Distance(other.position, transform.position);
 		print ("Distance to other: " + Distance);}
 		
 		if (Distance <= 5) {
 			print ("follow Distance to other: " + Distance);
-			transform.position = Vector3.Lerp(transform.position, other.position, Time.time);
-        	transform.position = Vector3.MoveTowards(transform.position, other.position, 5);
+			transform.position = Vector3.Lerp(transform.position, other.position, Time.deltaTime * smooth);
+        	transform.position = Vector3.MoveTowards(transform.position, other.position, Time.deltaTime * smooth);
 		}
         
         

@@ -11,15 +11,19 @@ public class MuseumTests
     public void VerticalWalksAstridForwardHorizontalTurnsHerAndTheCameraStaysBehind()
     {
         Load("Museo");
+        Transform astrid = Find("Astrid").transform, robot = Find("Robot").transform;
+        Assert.InRange(Vector3.Distance(robot.position, astrid.position), 2, 3);
         Engine.SetAxis("Vertical", 1);
         Engine.Seconds(1);
-        Transform astrid = Find("Astrid").transform;
         Assert.InRange(astrid.position.z, 2.9f, 3.1f);
         Assert.True(Find("Main Camera").transform.position.z < astrid.position.z);
         Engine.SetAxis("Vertical", 0);
         Engine.SetAxis("Horizontal", 1);
         Engine.Frames(30);
         Assert.InRange(astrid.eulerAngles.y, 89.9f, 90.1f);
+        robot.GetComponent<followAstrid>().other = null;
+        Engine.Frame();
+        Assert.DoesNotContain(Engine.Console, line => line.Contains("followAstrid"));
     }
 
     [Fact]
