@@ -48,7 +48,7 @@ public class dbScoreLevel : MonoBehaviour {
 	 public  void Update  ()
 	 {	
 	 }
-	 public void Start ()
+	 public IEnumerator Start ()
 	 {	 	
 	 	Debug.Log ("level start iniciojs.identificadorJuego"+iniciojs.identificadorJuego);
 		Debug.Log ("level start iniciojs.salasAbiertas"+iniciojs.salasAbiertas);
@@ -79,7 +79,7 @@ public class dbScoreLevel : MonoBehaviour {
 		}
 		else		
 		{
-			StartCoroutine(GetMaxPuntaje(iniciojs.uidphp));
+			yield return StartCoroutine(GetMaxPuntaje(iniciojs.uidphp));
 			validarPuntaje=puntajephpN;
 		}
 		idgame=4;		

@@ -59,6 +59,8 @@ public class ScoreTests
         Assert.Equal(450, iniciojs.juegoPuntajeUsuario);
         Assert.Equal(2, iniciojs.salasAbiertas);
         Assert.Equal("Mejor Puntaje: 450", Text("textoPuntaje"));
+        Finish(3, 400);
+        Assert.Equal(5, dbScoreLevel.op);
     }
 
     [Theory]

@@ -15,13 +15,14 @@ namespace UnityEngine
     {
         public const float Step = 1f / 60;
 
-        sealed class Routine
+        internal sealed class Routine
         {
             public MonoBehaviour owner;
             public IEnumerator body;
             public int wakeFrame;
             public double wakeTime;
             public bool done;
+            public Routine waitFor;
         }
 
         static readonly List<(string name, Action build)> levels = new List<(string, Action)>();
@@ -143,7 +144,7 @@ namespace UnityEngine
             {
                 if (routine.done) continue;
                 if (!routine.owner.gameObject) routine.done = true;
-                else if (frame >= routine.wakeFrame && Time.now + 1e-6 >= routine.wakeTime) Resume(routine);
+                else if (frame >= routine.wakeFrame && Time.now + 1e-6 >= routine.wakeTime && (routine.waitFor == null || routine.waitFor.done)) Resume(routine);
             }
             routines.RemoveAll(r => r.done);
             Each("LateUpdate");
@@ -290,7 +291,7 @@ namespace UnityEngine
             var routine = new Routine { owner = owner, body = body };
             Resume(routine);
             if (!routine.done) routines.Add(routine);
-            return new Coroutine();
+            return new Coroutine { routine = routine };
         }
 
         /// <summary>Runs a coroutine to its next yield and notes when it wants to go on.</summary>
@@ -306,15 +307,20 @@ namespace UnityEngine
                 LogException(e, routine.owner.GetType().Name + " (coroutine)");
             }
             if (routine.done) return;
-            // A WWW is done when it is made, so it, like any other value, waits one frame.
+            // A WWW is done when it is made, so it, like any other value, waits one frame; a started
+            // coroutine is waited for until it ends.
             routine.wakeFrame = frame + 1;
             routine.wakeTime = routine.body.Current is WaitForSeconds wait ? Time.now + wait.seconds : 0;
+            routine.waitFor = (routine.body.Current as Coroutine)?.routine;
         }
     }
 
     public class YieldInstruction { }
 
-    public sealed class Coroutine : YieldInstruction { }
+    public sealed class Coroutine : YieldInstruction
+    {
+        internal Engine.Routine routine;
+    }
 
     public sealed class WaitForSeconds : YieldInstruction
     {
