@@ -39,9 +39,8 @@ public class fondoJuego : MonoBehaviour
 	
 	public virtual void  Update ()
 	{
-		// Adds almost a full startTime every frame, so tiempoJuego grows without bound rather than
-		// counting down.
-		tiempoJuego += startTime - 0.01566f;
+		// Counts down from startTime as tiempoPuntuacion, the elapsed time, grows.
+		tiempoJuego = startTime - tiempoPuntuacion;
 		// Fixed step per frame, so the rate depends on frame rate, not real seconds.
 		tiempoPuntuacion += 0.01566f;
 		Intermitente(tiempoPuntuacion);

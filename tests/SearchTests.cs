@@ -71,7 +71,9 @@ public class SearchTests
     public void RunningOutOfTimeFails()
     {
         Load("sJuegoMuseo", () => Level2.sala = 1);
-        Engine.Seconds(30);
+        Engine.Seconds(1);
+        Assert.InRange(fondoJuego.tiempoJuego, 23, 25);
+        Engine.Seconds(29);
         Assert.Equal("sJuegoMuseo", Level);
         Engine.Seconds(2);
         Assert.Equal("finAlterno", Level);
