@@ -11,25 +11,23 @@ public class AstridMovimientos : MonoBehaviour
     public Transform otherA;
     public static string silaba;
     /// <summary>
-    /// Records the touched trigger's name as the current syllable, then removes an object by that
-    /// name.
+    /// Records the touched trigger's name as the current syllable, then removes the touched object.
     /// </summary>
     public virtual void OnTriggerEnter(Collider other)
     {
         AstridMovimientos.silaba = other.GetComponent<Collider>().name;
-        // Find returns the first active object with this name, which need not be the one touched.
-        GameObject g = GameObject.Find(string.Empty + other.GetComponent<Collider>().name);
+        GameObject g = other.gameObject;
         Destroy(g);
     }
     public virtual void astrid()
     {
-        // An unassigned otherT leaves distT at 0, which passes the 0.5 check and moves otherA.
-        float distT = 0;
+        // An unassigned target counts as infinitely far, so it never moves otherA.
+        float distT = Mathf.Infinity;
         if (otherT)
         {
             distT = Vector3.Distance(otherT.position, transform.position);
         };
-        float distK = 0;
+        float distK = Mathf.Infinity;
         if (otherK)
         {
             distK = Vector3.Distance(otherK.position, transform.position);

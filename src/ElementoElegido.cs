@@ -189,10 +189,10 @@ public class ElementoElegido : MonoBehaviour
 				errores = 0;
 				fondo.tiempoJuego = 0;
 				aciertos = 0;
-				aciertosDB();
 				// Takes back 50 per hit of this round, so 3 hits remove 150 from the score.
 				score -= aciertosTotales * 50;
 				aciertosTotales = 0;
+				aciertosDB();
 				StartCoroutine_Auto(cargaNivel());
 			}
 		}

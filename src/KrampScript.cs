@@ -13,7 +13,7 @@ public class KrampScript : MonoBehaviour {
 	//Activar el script solo si Astrid está cerca de kramp ejemplo.
 	public  void Update  (){
 		  
-		float Distance  = 0;
+		float Distance  = Mathf.Infinity;
 		if (other) Distance = Vector3.Distance(other.position, transform.position);
 		if(Distance <= 0.5)
 		{

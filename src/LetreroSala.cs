@@ -745,9 +745,9 @@ public class LetreroSala:MonoBehaviour{
 		
 		public virtual void EnergiaSilaba(){
 		// No energy is taken during the first frames after a reset. Clearing silaba makes one
-		// decoy pick cost energy only once instead of once per frame.
+		// decoy pick count only once instead of once per frame.
+		AstridMovimientos.silaba=string.Empty;
 		if(tiempoLetreroSala>2){
-			AstridMovimientos.silaba=string.Empty;
 			AstridEnergia.energiaSilaba();
 		}
 		}

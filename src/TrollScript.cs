@@ -18,8 +18,8 @@ public class TrollScript : MonoBehaviour
 	
 	public virtual void  Update ()
 	{
-		// With no target the distance stays 0, so the hit branch runs every frame.
-		float distance = default(float);
+		// With no target the distance stays infinite, so the troll only walks.
+		float distance = Mathf.Infinity;
 		if (other)
 		{
 			distance = Vector3.Distance(other.position, transform.position);

@@ -17,6 +17,7 @@ public class fondo : MonoBehaviour
 	public static bool ControlRelojFondo = false;
 	[NonSerialized]
 	public static float TiempoIntermitente = 0;
+	float replaceTiempo;
 	
 	public virtual void  Start ()
 	{
@@ -75,12 +76,10 @@ public class fondo : MonoBehaviour
 		bool verdadEmpiezaReloj = true;
 		// Remaining time counts down from startTime since level load, e.g. 30 minus 12 gives 18.
 		tiempoJuego = startTime - Time.timeSinceLevelLoad;
-		float replaceTiempo = default(float);
 		if (GeneraPlantilla.ControlReloj == verdadEmpiezaReloj && !ControlRelojFondo)
 		{
 			ControlRelojFondo = true;
-			// replaceTiempo is local and reset every frame, so this offset applies only to the
-			// later branch, where it is 0.
+			// The clock's start, added back in the later frames.
 			replaceTiempo = Time.timeSinceLevelLoad;
 		}
 		else

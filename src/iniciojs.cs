@@ -29,7 +29,7 @@ public class iniciojs : UnityEngine.MonoBehaviour
 	public static  object juegoEstado;
 
 	[System.NonSerialized]
-	public static  object PuntajeUsuarioMax;
+	public static  object PuntajeUsuarioMax = "0";
 
 	[System.NonSerialized]
 	public static  int puntajephp;
@@ -286,8 +286,8 @@ public class iniciojs : UnityEngine.MonoBehaviour
 				iniciojs.PuntajeUsuarioMax = Boo.Lang.Runtime.RuntimeServices.GetSlice(dataPairsNames[0], string.Empty, new object[]{(System.Object)System.Int32.Parse("0")});
 			}
 		}
-		// Runs even after a request error; PuntajeUsuarioMax then keeps its earlier value, and if
-		// it was never set the parse below can throw.
+		// Runs even after a request error; PuntajeUsuarioMax then keeps its earlier value, "0" if
+		// it was never set.
 		object k = iniciojs.PuntajeUsuarioMax;
 		if (!((k is System.String))) k =Boo.Lang.Runtime.RuntimeServices.Coerce(k, typeof(string));
 		iniciojs.puntajephp = System.Int32.Parse(((string)k));

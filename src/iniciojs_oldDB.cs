@@ -19,7 +19,7 @@ public class iniciojs_oldDB : MonoBehaviour {
 	public static int uidphp;
 	public static object juegoPuntajeUsuario;
 	public static object juegoEstado;
-	public static object PuntajeUsuarioMax;
+	public static object PuntajeUsuarioMax = "0";
 	public static int puntajephp;
 	public static int identificadorJuego;
 	public static int salasAbiertas;
@@ -240,7 +240,7 @@ public class iniciojs_oldDB : MonoBehaviour {
 		}
 		
 		// Runs after both branches. On a request error, PuntajeUsuarioMax keeps its earlier value,
-		// and parsing throws if it was never set.
+		// "0" if it was never set.
 		puntajephp = int.Parse( (string) PuntajeUsuarioMax );
 		
 		
