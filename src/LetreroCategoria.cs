@@ -8,7 +8,7 @@ using UnityScript.Lang;
 [Serializable]
 public class LetreroCategoria : MonoBehaviour
 {
-	public string catInicio = new string(System.Char.MinValue, 0);
+	public string catInicio = "";
     
 	public virtual void  OnGUI ()
 	{
@@ -28,7 +28,7 @@ public class LetreroCategoria : MonoBehaviour
 		}
 		else
 		{
-			catInicio = new string(System.Char.MinValue, 0);
+			catInicio = "";
 		}
 		// The category value is always appended, even when the prefix is empty.
 		mostrarCategoria.guiText.text = (catInicio + " ") + GeneraPlantilla.catBuscar;

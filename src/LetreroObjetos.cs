@@ -9,7 +9,7 @@ public class LetreroObjetos : MonoBehaviour
 	{
 		// Looked up by name on every GUI call, so a scene object named "Letrero" must exist.
 		GameObject mostrar = GameObject.Find("Letrero");
-		mostrar.guiText.text = new string(System.Char.MinValue, 0) + ElementoElegido.figNombre;
+		mostrar.guiText.text = "" + ElementoElegido.figNombre;
 	}
 	
 	public virtual void  Main ()

@@ -9,7 +9,7 @@ public class LetreroPuntaje_old : MonoBehaviour
 	{
 		// Needs a scene object named "Puntaje", looked up on every GUI pass.
 		GameObject mostrarPuntaje = GameObject.Find("Puntaje");
-		mostrarPuntaje.guiText.text = new string(System.Char.MinValue, 0) + ElementoElegido.score;
+		mostrarPuntaje.guiText.text = "" + ElementoElegido.score;
 	}
 	
 	public virtual void  Main ()

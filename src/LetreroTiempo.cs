@@ -13,7 +13,7 @@ public class LetreroTiempo : MonoBehaviour
 		// Truncates the remaining seconds to an integer, so 12.8 shows as 12.
 		int displayTime = UnityBuiltins.parseInt(tiempoDisplay);
 		GameObject mostrarreloj = GameObject.Find("Reloj");
-		mostrarreloj.guiText.text = new string(System.Char.MinValue, 0) + displayTime;
+		mostrarreloj.guiText.text = "" + displayTime;
 	}
 	
 	public virtual void  Main ()

@@ -22,7 +22,7 @@ public class SalaActivarFin : MonoBehaviour
 	[NonSerialized]
 	public static bool escenaFinal = false;
 	
-	public string myLevel = new string(System.Char.MinValue, 0);
+	public string myLevel = "";
     
 	/// <summary>
 	/// Marks each room as visited the first time it is entered; later entries only refresh the sign

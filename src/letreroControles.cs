@@ -5,7 +5,7 @@ using UnityScript.Lang;
 [Serializable]
 public class letreroControles : MonoBehaviour
 {
-	public string catInicio = new string(System.Char.MinValue, 0);
+	public string catInicio = "";
     
 	public virtual void  OnGUI ()
 	{
