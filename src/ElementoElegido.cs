@@ -53,8 +53,7 @@ public class ElementoElegido : MonoBehaviour
 
 	public virtual void Start()
 	{
-		bool flag = true;
-		if (iniciojs.cargarPartida == flag)
+		if (iniciojs.cargarPartida)
 		{
 			// Restores the saved score once; clearing the flag keeps the other elements from
 			// loading it again.

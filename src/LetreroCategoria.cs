@@ -12,9 +12,8 @@ public class LetreroCategoria : MonoBehaviour
     
 	public virtual void  OnGUI ()
 	{
-		bool verdadMostrarCategoria = true;
 		GameObject mostrarCategoria = GameObject.Find("Categoria");
-		if (GeneraPlantilla.catInspector == verdadMostrarCategoria)
+		if (GeneraPlantilla.catInspector)
 		{
 			// Categories "0", "2" and "8" get the shorter prefix without the word "objetos".
 			if (GeneraPlantilla.catBuscar == "0" || GeneraPlantilla.catBuscar == "2" || GeneraPlantilla.catBuscar == "8")

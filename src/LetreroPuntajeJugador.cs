@@ -7,11 +7,10 @@ public class LetreroPuntajeJugador : MonoBehaviour
 {
     public virtual void OnGUI()
     {
-        bool verdaderoMuestraPuntaje = true;
         GameObject mostrarPuntaje = GameObject.Find("textoPuntaje");
 
         // A loaded game shows the saved user score instead of the live session score.
-        if (iniciojs.cargarPartida == verdaderoMuestraPuntaje)
+        if (iniciojs.cargarPartida)
         {
             mostrarPuntaje.guiText.text = "PUNTOS: " + iniciojs.juegoPuntajeUsuario;
         }

@@ -94,7 +94,6 @@ public class LetreroSala:MonoBehaviour{
 												 };//end Array
 	
 	public virtual void Posicion(){
-		bool resto=true;
 		// This reads sLetreroSala before the lines below can change it, so PAROL gets the value
 		// from the previous call.
 		BackGroundText.PAROL= SalaActivarFin.sLetreroSala;
@@ -102,7 +101,7 @@ public class LetreroSala:MonoBehaviour{
 		if(!SalaActivarFin.sLetreroSalaNoActivar && !SalaActivarFin.sl2){SalaActivarFin.sLetreroSala=1;}
 		// Once every room is freed (sl5 set and sLetreroSalaNoActivar set), the sign index drops
 		// to 0 and all bars and doors are removed.
-		if(SalaActivarFin.sLetreroSalaNoActivar==resto &&SalaActivarFin.sl5==resto){SalaActivarFin.sLetreroSala=0;liberarSalas();}
+		if(SalaActivarFin.sLetreroSalaNoActivar &&SalaActivarFin.sl5){SalaActivarFin.sLetreroSala=0;liberarSalas();}
 		Debug.Log("Letrero de sala a mostrar :"+SalaActivarFin.sLetreroSala);
 		switch(SalaActivarFin.sLetreroSala){
 			//SALA 1
@@ -248,8 +247,7 @@ public class LetreroSala:MonoBehaviour{
 	/// to sl(n+1), with sl5 as the cap. With n=3: a1..a3 are set and sl2..sl4 are open.
 	/// </summary>
 	public virtual void Start(){//AQUI MIRAMOS QUE SALAS YA ESTAN DESBLOQUEADAS PARA QUE NO NOS APAREZCAN SUS LETREROS
-		bool resto=true;
-		if(iniciojs.cargarPartida==resto){//Si has pulsado el boton nuevo partida
+		if(iniciojs.cargarPartida){//Si has pulsado el boton nuevo partida
 		ts=0;//El total de letreros se pone a cero 
 		Level2.sala=iniciojs.salasAbiertas;//Miramos por que sala te has quedado y en cuantas estabas para generar los letreros
 		switch(iniciojs.salasAbiertas){
@@ -313,19 +311,19 @@ public class LetreroSala:MonoBehaviour{
 			rejaEscalera();
 			if(!a1){caja();}
 			sala1Activa();
-			if(a2==resto){sala2Activa();}
-			if(a3==resto){sala3Activa();reja1();reja2();}
-			if(a4==resto){sala4Activa();}
-			if(a5==resto){sala5Activa();}
+			if(a2){sala2Activa();}
+			if(a3){sala3Activa();reja1();reja2();}
+			if(a4){sala4Activa();}
+			if(a5){sala5Activa();}
 			break;
 			case 2:
 			ApagarSilabas();
 			rejaEscalera();
 			sala1Activa();
 			sala2Activa();
-			if(a3==resto){sala3Activa();reja1();reja2();}
-			if(a4==resto){sala4Activa();}
-			if(a5==resto){sala5Activa();}
+			if(a3){sala3Activa();reja1();reja2();}
+			if(a4){sala4Activa();}
+			if(a5){sala5Activa();}
 			break;
 			case 3:
 			ApagarSilabas();
@@ -333,8 +331,8 @@ public class LetreroSala:MonoBehaviour{
 			sala1Activa();
 			sala2Activa();
 			sala3Activa();reja1();reja2();
-			if(a4==resto){sala4Activa();}
-			if(a5==resto){sala5Activa();}
+			if(a4){sala4Activa();}
+			if(a5){sala5Activa();}
 			break;
 			case 4:
 			ApagarSilabas();
@@ -344,7 +342,7 @@ public class LetreroSala:MonoBehaviour{
 			sala3Activa();
 			sala4Activa();
 			reja1();reja2();
-			if(a5==resto){sala5Activa();}
+			if(a5){sala5Activa();}
 			break;
 			case 5:
 			ApagarSilabas();
@@ -378,18 +376,17 @@ public class LetreroSala:MonoBehaviour{
 	
 	
 	public virtual void OnGUI(){
-		bool resto=true;
 		if(SalaActivarFin.sLetreroSala==0)
 		{
 			SalaActivarFin.sLetreroSala=1;
 		}
 		// partidaGuardada is consumed once, here, and jumps the sign to the first room not yet
 		// cleared. For example, 2 rooms open shows room 3.
-		if(iniciojs.partidaGuardada==resto){
+		if(iniciojs.partidaGuardada){
 			iniciojs.partidaGuardada=false;
 			SalaActivarFin.sLetreroSala=iniciojs.salasAbiertas+1;
 		}
-		if(SalaActivarFin.sLetreroSalaNoActivar==resto &&SalaActivarFin.sl5==resto){SalaActivarFin.sLetreroSala=0;}
+		if(SalaActivarFin.sLetreroSalaNoActivar &&SalaActivarFin.sl5){SalaActivarFin.sLetreroSala=0;}
 		switch(SalaActivarFin.sLetreroSala){
 			case 0:
 				
@@ -411,39 +408,39 @@ public class LetreroSala:MonoBehaviour{
 				// Each flag is sticky: once a syllable has been touched, the "|| sN" keeps it
 				// counted in later frames until ApagarSilabas clears the flags. Pick order does
 				// not matter.
-				if(AstridMovimientos.silaba=="Pa" || s1==resto){
+				if(AstridMovimientos.silaba=="Pa" || s1){
 					s1=true;
 					SyllableText_0.INDICE=1;
 				}
-				if(AstridMovimientos.silaba=="le" || s2==resto){
+				if(AstridMovimientos.silaba=="le" || s2){
 					s2=true;
 					SyllableText_1.INDICE=1;
 				}
-				if(AstridMovimientos.silaba=="on" || s3==resto){
+				if(AstridMovimientos.silaba=="on" || s3){
 					s3=true;
 					SyllableText_2.INDICE=1;
 				}
-				if(AstridMovimientos.silaba=="to" || s4==resto){
+				if(AstridMovimientos.silaba=="to" || s4){
 					s4=true;
 					SyllableText_3.INDICE=1;
 				}
-				if(AstridMovimientos.silaba=="lo" || s5==resto){
+				if(AstridMovimientos.silaba=="lo" || s5){
 					s5=true;
 					SyllableText_4.INDICE=1;
 				}
-				if(AstridMovimientos.silaba=="gi" || s6==resto){
+				if(AstridMovimientos.silaba=="gi" || s6){
 					s6=true;
 					SyllableText_5.INDICE=1;
 				}
 				// Room 1 has seven syllables and is the only room using s6, s7, SyllableText_0 and
 				// SyllableText_6.
-				if(AstridMovimientos.silaba=="a" || s7==resto){
+				if(AstridMovimientos.silaba=="a" || s7){
 					s7=true;
 					SyllableText_6.INDICE=1;
 				}
 				// The !a1 guard stops the door sound and scene load from repeating once the room
 				// is marked cleared.
-				if(s1==resto && s2==resto && s3==resto && s4==resto && s5==resto && s6 == resto && s7==resto && !a1){
+				if(s1 && s2 && s3 && s4 && s5 && s6 && s7 && !a1){
 					posionFinal=GameObject.Find("Astrid").transform.position;
 
 					SonidoPuerta();
@@ -460,7 +457,7 @@ public class LetreroSala:MonoBehaviour{
 				
 				// The hint shows only while this is the highest room cleared. It also re-lights
 				// the word and keeps the door and stair bars removed every frame.
-				if(a1==resto && !a2 && !a3 && !a4 && !a5){
+				if(a1 && !a2 && !a3 && !a4 && !a5){
 					GUI.color=Color.green;
 					GUI.Label(new Rect(Screen.width/10+100,Screen.height-80,200,100),"Ya puedes entrar a la Sala Uno ");
 					SyllableText_0.INDICE=1;
@@ -477,24 +474,24 @@ public class LetreroSala:MonoBehaviour{
 				}
 			break;
 			case 2:
-				if(AstridMovimientos.silaba=="Na"|| s1==resto){
+				if(AstridMovimientos.silaba=="Na"|| s1){
 					s1=true;
 					SyllableText_1.INDICE=2;
 				}
-				if(AstridMovimientos.silaba=="ve"|| s2==resto){
+				if(AstridMovimientos.silaba=="ve"|| s2){
 					s2=true;
 					SyllableText_2.INDICE=2;
 				}
-				if(AstridMovimientos.silaba=="ga"|| s3==resto){
+				if(AstridMovimientos.silaba=="ga"|| s3){
 					s3=true;
 					SyllableText_3.INDICE=2;
 				}
-				if(AstridMovimientos.silaba=="cion"|| s4==resto){
+				if(AstridMovimientos.silaba=="cion"|| s4){
 					s4=true;
 					SyllableText_4.INDICE=2;
 					SyllableText_5.INDICE=2;
 				}
-				if(s1==resto && s2==resto && s3==resto && s4==resto && !a2){
+				if(s1 && s2 && s3 && s4 && !a2){
 					SonidoPuerta();
 					PuertaSalaDos();
 				}
@@ -503,7 +500,7 @@ public class LetreroSala:MonoBehaviour{
 					SonidoSilabas();
 					
 				}
-				if(a1==resto && a2==resto && !a3 && !a4 && !a5){
+				if(a1 && a2 && !a3 && !a4 && !a5){
 					GUI.color=Color.green;
 					GUI.Label(new Rect(Screen.width/10+100,Screen.height-80,200,100),"Ya puedes entrar a la Sala Dos ");
 					SyllableText_1.INDICE=2;
@@ -517,27 +514,27 @@ public class LetreroSala:MonoBehaviour{
 				
 			break;
 			case 3:
-				if(AstridMovimientos.silaba=="As" || s1==resto){
+				if(AstridMovimientos.silaba=="As" || s1){
 					s1=true;
 					SyllableText_1.INDICE=3;
 				}
-				if(AstridMovimientos.silaba=="tro"|| s2==resto){
+				if(AstridMovimientos.silaba=="tro"|| s2){
 					s2=true;
 					SyllableText_2.INDICE=3;
 				}
-				if(AstridMovimientos.silaba=="no"|| s3==resto){
+				if(AstridMovimientos.silaba=="no"|| s3){
 					s3=true;
 					SyllableText_3.INDICE=3;
 				}
-				if(AstridMovimientos.silaba=="mi"|| s4==resto){
+				if(AstridMovimientos.silaba=="mi"|| s4){
 					s4=true;
 					SyllableText_4.INDICE=3;
 				}
-				if(AstridMovimientos.silaba=="a"|| s5==resto){
+				if(AstridMovimientos.silaba=="a"|| s5){
 					s5=true;
 					SyllableText_5.INDICE=3;
 				}
-				if(s1==resto && s2==resto && s3==resto && s4==resto && s5==resto && !a3){
+				if(s1 && s2 && s3 && s4 && s5 && !a3){
 					SonidoPuerta();
 					PuertaSalaTres();
 				}
@@ -546,7 +543,7 @@ public class LetreroSala:MonoBehaviour{
 					SonidoSilabas();
 					
 				}
-				if(a1==resto && a2==resto && a3==resto && !a4 && !a5 ){
+				if(a1 && a2 && a3 && !a4 && !a5 ){
 					GUI.color=Color.green;
 					GUI.Label(new Rect(Screen.width/10+100,Screen.height-80,200,100),"Ya puedes entrar a la Sala Tres ");
 					SyllableText_1.INDICE=3;
@@ -559,27 +556,27 @@ public class LetreroSala:MonoBehaviour{
 					sala3Activa();}
 			break;
 			case 4:
-				if(AstridMovimientos.silaba=="He"||s1==resto){
+				if(AstridMovimientos.silaba=="He"||s1){
 					s1=true;
 					SyllableText_1.INDICE=4;
 				}
-				if(AstridMovimientos.silaba=="me"|| s2==resto){
+				if(AstridMovimientos.silaba=="me"|| s2){
 					s2=true;
 					SyllableText_2.INDICE=4;
 				}
-				if(AstridMovimientos.silaba=="ro" || s3==resto){
+				if(AstridMovimientos.silaba=="ro" || s3){
 					s3=true;
 					SyllableText_3.INDICE=4;
 				}
-				if(AstridMovimientos.silaba=="te" || s4==resto){
+				if(AstridMovimientos.silaba=="te" || s4){
 					s4=true;
 					SyllableText_4.INDICE=4;
 				}
-				if(AstridMovimientos.silaba=="ca"|| s5==resto){
+				if(AstridMovimientos.silaba=="ca"|| s5){
 					s5=true;
 					SyllableText_5.INDICE=4;
 				}
-				if(s1==resto && s2==resto && s3==resto && s4==resto && s5==resto && !a4){
+				if(s1 && s2 && s3 && s4 && s5 && !a4){
 					SonidoPuerta();
 					PuertaSalaCuatro();
 				}
@@ -588,7 +585,7 @@ public class LetreroSala:MonoBehaviour{
 					SonidoSilabas();
 					
 				}
-				if(a1==resto && a2==resto && a3==resto && a4==resto && !a5){
+				if(a1 && a2 && a3 && a4 && !a5){
 					GUI.color=Color.green;
 					GUI.Label(new Rect(Screen.width/10+100,Screen.height-80,200,100),"Ya puedes entrar a la Sala Cuatro ");
 					SyllableText_1.INDICE=4;
@@ -603,29 +600,29 @@ public class LetreroSala:MonoBehaviour{
 					}
 			break;
 			case 5:
-				if(AstridMovimientos.silaba=="Car"|| s1==resto){
+				if(AstridMovimientos.silaba=="Car"|| s1){
 					s1=true;
 					SyllableText_1.INDICE=5;
 				}
-				if(AstridMovimientos.silaba=="to"|| s2==resto){
+				if(AstridMovimientos.silaba=="to"|| s2){
 					s2=true;
 					SyllableText_2.INDICE=5;
 				}
-				if(AstridMovimientos.silaba=="gra" || s3==resto){
+				if(AstridMovimientos.silaba=="gra" || s3){
 					s3=true;
 					SyllableText_3.INDICE=5;
 				}
-				if(AstridMovimientos.silaba=="fi"|| s4==resto){
+				if(AstridMovimientos.silaba=="fi"|| s4){
 					s4=true;
 					SyllableText_4.INDICE=5;
 				}
-				if(AstridMovimientos.silaba=="a"|| s5==resto){
+				if(AstridMovimientos.silaba=="a"|| s5){
 					s5=true;
 					SyllableText_5.INDICE=5;
 				}
 				// Here the scene load is requested before the door sound plays, which is the
 				// reverse of rooms 1 to 4.
-				if(s1==resto && s2==resto && s3==resto && s4==resto && s5==resto && !a5){
+				if(s1 && s2 && s3 && s4 && s5 && !a5){
 					PuertaSalaCinco();
 					SonidoPuerta();
 				}
@@ -633,7 +630,7 @@ public class LetreroSala:MonoBehaviour{
 					EnergiaSilaba();
 					SonidoSilabas();
 				}
-				if(a1==resto && a2==resto && a3==resto && a4==resto && a5==resto){
+				if(a1 && a2 && a3 && a4 && a5){
 					GUI.color=Color.green;
 					// SalaActivarFin.escenaFinal picks which of the two final messages is shown.
 					if(SalaActivarFin.escenaFinal == false)

@@ -30,7 +30,6 @@ public class Level2 : MonoBehaviour {
 	
 	
 	public  void  OnTriggerEnter ( Collider  collider  ){
-		bool numeroBoolean= true;
 		sala=salaC;
 		Debug.Log("sala "+sala+" s2"+(SalaActivarFin.sl2));
 		if (sala == 1) 
@@ -39,7 +38,7 @@ public class Level2 : MonoBehaviour {
 				Application.LoadLevel ("instruccionesSala1");}
 		if (sala == 2)
 			{
-				if (SalaActivarFin.sl2 == numeroBoolean)
+				if (SalaActivarFin.sl2)
 				{
 					sala2Boolean=true;
 					Application.LoadLevel ("instruccionesSala1");
@@ -48,19 +47,19 @@ public class Level2 : MonoBehaviour {
 			
 			if (sala == 3) 
 			{
-			if (SalaActivarFin.sl3 == numeroBoolean){
+			if (SalaActivarFin.sl3){
 				sala3Boolean=true;
 				Application.LoadLevel ("instruccionesSala1");}
 			}	
 			if (sala == 4)
 			{
-			if (SalaActivarFin.sl4 == numeroBoolean){
+			if (SalaActivarFin.sl4){
 				sala4Boolean=true;
 				Application.LoadLevel ("instruccionesSala1");}
 			}
 			if (sala == 5 )
 			{
-			if (SalaActivarFin.sl5 == numeroBoolean){
+			if (SalaActivarFin.sl5){
 				sala5Boolean=true;
 					Application.LoadLevel ("instruccionesSala1");}
 			}
@@ -69,15 +68,13 @@ public class Level2 : MonoBehaviour {
 					}
 	public  void  GuardarSala(){
 		
-		bool numeroBoolean=true;
-		bool numeroBoolean2=true;
-		if(sala2Boolean==numeroBoolean && sala3Boolean==false  && sala4Boolean==false  && sala5Boolean==false)
+		if(sala2Boolean && sala3Boolean==false  && sala4Boolean==false  && sala5Boolean==false)
 		{salaMaxima=2;}
-		else if(sala2Boolean==numeroBoolean && sala3Boolean==numeroBoolean  && sala4Boolean==false  && sala5Boolean==false)
+		else if(sala2Boolean && sala3Boolean  && sala4Boolean==false  && sala5Boolean==false)
 		{salaMaxima=3;}
-		else if(sala2Boolean==numeroBoolean2 && sala3Boolean==numeroBoolean  && sala4Boolean==numeroBoolean && sala5Boolean==false)
+		else if(sala2Boolean && sala3Boolean  && sala4Boolean && sala5Boolean==false)
 		{salaMaxima=4;}
-		else if(sala2Boolean==numeroBoolean && sala3Boolean==numeroBoolean  && sala4Boolean==numeroBoolean  && sala5Boolean==numeroBoolean)
+		else if(sala2Boolean && sala3Boolean  && sala4Boolean  && sala5Boolean)
 		{salaMaxima=5;}
 		
 		}

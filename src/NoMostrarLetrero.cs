@@ -10,12 +10,11 @@ public class NoMostrarLetrero : MonoBehaviour
     
 	public virtual void  Update ()
 	{
-		bool verdNoMostrar = true;
 		// Resets hit and error counters every frame while this component is active.
 		ElementoElegido.aciertosTotales = 0;
 		ElementoElegido.errores = 0;
 		ElementoElegido.aciertos = 0;
-		if (SalaActivarFin.sLetreroSalaNoActivar == verdNoMostrar)
+		if (SalaActivarFin.sLetreroSalaNoActivar)
 		{
 			noMostrarLetrero = true;
 		}

@@ -110,9 +110,8 @@ public class SalaActivarFin : MonoBehaviour
 	/// </summary>
 	public virtual void  GuardarSala ()
 	{
-		bool verdad = true;
 		sLetreroSalaNoActivar = true;
-		if (escenaFinal == verdad)
+		if (escenaFinal)
 		{
 			sLetreroSala = 0;
 		}
@@ -120,25 +119,25 @@ public class SalaActivarFin : MonoBehaviour
 		{
 			// Flags are only matched as a contiguous prefix, so a gap leaves sLetreroSala
 			// unchanged.
-			if (sl2 == verdad && !sl3 && !sl4 && !sl5)
+			if (sl2 && !sl3 && !sl4 && !sl5)
 			{
 				sLetreroSala = 2;
 			}
 			else
 			{
-				if (sl2 == verdad && sl3 == verdad && !sl4 && !sl5)
+				if (sl2 && sl3 && !sl4 && !sl5)
 				{
 					sLetreroSala = 3;
 				}
 				else
 				{
-					if (sl2 == verdad && sl3 == verdad && sl4 == verdad && !sl5)
+					if (sl2 && sl3 && sl4 && !sl5)
 					{
 						sLetreroSala = 4;
 					}
 					else
 					{
-						if (sl2 == verdad && sl3 == verdad && sl4 == verdad && sl5 == verdad)
+						if (sl2 && sl3 && sl4 && sl5)
 						{
 							sLetreroSala = 5;
 						}

@@ -87,10 +87,9 @@ public class dbScoreLevel : MonoBehaviour {
 	}
 	public void Puntaje ()
 	{
-	 	bool res = true;
 		numeroJuegos++; //Número de juegos
 		
-		if(leerIdentificadorJuego==res || (int)identificadorJuego>0)
+		if(leerIdentificadorJuego || (int)identificadorJuego>0)
 		{
 			if((int)identificadorJuego>0)
 				{}

@@ -73,10 +73,9 @@ public class fondo : MonoBehaviour
 	
 	public virtual void  Update ()
 	{
-		bool verdadEmpiezaReloj = true;
 		// Remaining time counts down from startTime since level load, e.g. 30 minus 12 gives 18.
 		tiempoJuego = startTime - Time.timeSinceLevelLoad;
-		if (GeneraPlantilla.ControlReloj == verdadEmpiezaReloj && !ControlRelojFondo)
+		if (GeneraPlantilla.ControlReloj && !ControlRelojFondo)
 		{
 			ControlRelojFondo = true;
 			// The clock's start, added back in the later frames.

@@ -14,9 +14,8 @@ public class microSound : MonoBehaviour
 	
 	public virtual void  Update ()
 	{
-		bool verdadSonidoMicro = true;
 		// Keeps replaying every frame while the flag stays true.
-		if (ElementoElegido.SoundMicro == verdadSonidoMicro)
+		if (ElementoElegido.SoundMicro)
 		{
 			AudioSource.PlayClipAtPoint(this.clip, new Vector3(1, 1, 1));
 		}
