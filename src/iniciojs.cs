@@ -62,35 +62,32 @@ public class iniciojs : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual System.Collections.IEnumerator  getidSession (  ) 
 	{
-		UnityScript.Lang.Array formText = new UnityScript.Lang.Array();
 		UnityEngine.WWW w = new UnityEngine.WWW("http://games.example/canales/espacio/ordena-el-cibermuseo");
-		yield return (UnityEngine.WWW)w;
-		if (w.error != default(string))
+		yield return w;
+		if (w.error != null)
 		{
 			UnityEngine.MonoBehaviour.print(w.error);
 		}
 		else
 		{
-			System.Char returnCharP = (System.Char)((System.String)(((System.String)"$"))==null? default(System.Char) : ((System.String)(((System.String)"$"))).ToCharArray()[0]);
-			System.Char commaCharP = (System.Char)((System.String)(((System.String)"*"))==null? default(System.Char) : ((System.String)(((System.String)"*"))).ToCharArray()[0]);
+			char returnCharP = '$';
+			char commaCharP = '*';
 			System.String[] dataLinesP = w.text.Split(returnCharP);
 			System.Collections.ArrayList buildDataPairsP = new System.Collections.ArrayList();
 			int f = 0;
-			System.String[] i = (System.String[])dataLinesP;
-			int j = ((System.Array)i).Length;
-			while (f < j)
+			while (f < dataLinesP.Length)
 			{
-				System.String[] dataPairP = i[f].Split(commaCharP);
-				buildDataPairsP.Add((System.Object)dataPairP);
+				System.String[] dataPairP = dataLinesP[f].Split(commaCharP);
+				buildDataPairsP.Add(dataPairP);
 				f++;
 			}
-			object[] dataPairsP = (object[])(((object[])(buildDataPairsP.ToArray())));
-			if (((System.Array)dataPairsP).Length > 1)
+			object[] dataPairsP = buildDataPairsP.ToArray();
+			if (dataPairsP.Length > 1)
 			{
 				// Takes the first '*'-separated field of the second '$' segment as the user id; a
 				// page with no '$' leaves the id unset and starts nothing.
-				object k = Boo.Lang.Runtime.RuntimeServices.GetSlice(dataPairsP[1], string.Empty, new object[]{(System.Object)System.Int32.Parse("0")});
-				if (!((k is System.String))) k =Boo.Lang.Runtime.RuntimeServices.Coerce(k, typeof(string));
+				object k = Boo.Lang.Runtime.RuntimeServices.GetSlice(dataPairsP[1], string.Empty, new object[]{0});
+				if (!(k is string)) k = Boo.Lang.Runtime.RuntimeServices.Coerce(k, typeof(string));
 				iniciojs.sUsuario = ((string)k);
 				// int.Parse throws on a non-numeric field, so the coroutine ends here and
 				// GetNameEstado is never started.
@@ -107,10 +104,10 @@ public class iniciojs : UnityEngine.MonoBehaviour
 	public virtual System.Collections.IEnumerator  GetUsuarioDrupal (  ) 
 	{
 		UnityEngine.WWW w = new UnityEngine.WWW(URL);
-		yield return (UnityEngine.WWW)w;
-		if (w.error != default(string))
+		yield return w;
+		if (w.error != null)
 		{
-			UnityEngine.Debug.Log((("no hay datos" + w.error)));
+			UnityEngine.Debug.Log("no hay datos" + w.error);
 		}
 		else
 		{
@@ -129,63 +126,61 @@ public class iniciojs : UnityEngine.MonoBehaviour
 	public virtual System.Collections.IEnumerator  GetNameEstado ( System.Object sUsuario ) 
 	{
 		// Fixed game id and op 0 select the full saved-game record for this user.
-		System.Int32 idJuego = (int)4;
-		System.Int32 op = (int)0;
-		string envioDatosE = UrlName + "sUsuario=" + UnityEngine.WWW.EscapeURL(((System.String)(Boo.Lang.Runtime.RuntimeServices.Coerce(sUsuario, typeof(string)))))+ "&op=" + op + "&idJuego=" + idJuego;
+		int idJuego = 4;
+		int op = 0;
+		string envioDatosE = UrlName + "sUsuario=" + UnityEngine.WWW.EscapeURL((string)Boo.Lang.Runtime.RuntimeServices.Coerce(sUsuario, typeof(string))) + "&op=" + op + "&idJuego=" + idJuego;
 		UnityEngine.WWW wE = new UnityEngine.WWW(envioDatosE);
-		yield return (UnityEngine.WWW)wE;
-		if (wE.error != default(string))
+		yield return wE;
+		if (wE.error != null)
 		{
-			UnityEngine.Debug.Log((("no hay datos" + wE.error)));
+			UnityEngine.Debug.Log("no hay datos" + wE.error);
 		}
 		else
 		{
-			System.Char returnCharE = (System.Char)((System.String)(((System.String)"\n"))==null? default(System.Char) : ((System.String)(((System.String)"\n"))).ToCharArray()[0]);
-			System.Char commaCharE = (System.Char)((System.String)(((System.String)","))==null? default(System.Char) : ((System.String)(((System.String)","))).ToCharArray()[0]);
+			char returnCharE = '\n';
+			char commaCharE = ',';
 			System.String[] dataLinesE = wE.text.Split(returnCharE);
 			System.Collections.ArrayList buildDataPairsE = new System.Collections.ArrayList();
 			int f = 0;
-			System.String[] i = (System.String[])dataLinesE;
-			int j = ((System.Array)i).Length;
-			while (f < j)
+			while (f < dataLinesE.Length)
 			{
-				System.String[] dataPairE = i[f].Split(commaCharE);
-				buildDataPairsE.Add((System.Object)dataPairE);
+				System.String[] dataPairE = dataLinesE[f].Split(commaCharE);
+				buildDataPairsE.Add(dataPairE);
 				f++;
 			}
-			object[] dataPairsE = (object[])(((object[])(buildDataPairsE.ToArray())));
+			object[] dataPairsE = buildDataPairsE.ToArray();
 			// More than one line means the server returned a record; a single line with no newline
 			// is treated as an unknown player and falls through to GetName.
 			if (dataPairsE.Length > 1)
 			{
 				// Only the first line is read: fields 0 to 4 are name, game id, open rooms, saved
 				// score and state, in that order.
-				object k = Boo.Lang.Runtime.RuntimeServices.GetSlice(dataPairsE[0], string.Empty, new object[]{(System.Object)0});
-				if (!((k is System.String))) k =Boo.Lang.Runtime.RuntimeServices.Coerce(k, typeof(string));
+				object k = Boo.Lang.Runtime.RuntimeServices.GetSlice(dataPairsE[0], string.Empty, new object[]{0});
+				if (!(k is string)) k = Boo.Lang.Runtime.RuntimeServices.Coerce(k, typeof(string));
 				iniciojs.NombreJugador = ((string)k);
-				object l = Boo.Lang.Runtime.RuntimeServices.GetSlice(dataPairsE[0], string.Empty, new object[]{(System.Object)1});
-				if (!((l is System.String))) l =Boo.Lang.Runtime.RuntimeServices.Coerce(l, typeof(string));
+				object l = Boo.Lang.Runtime.RuntimeServices.GetSlice(dataPairsE[0], string.Empty, new object[]{1});
+				if (!(l is string)) l = Boo.Lang.Runtime.RuntimeServices.Coerce(l, typeof(string));
 				// Each numeric field goes through int.Parse, so a blank or non-numeric value
 				// throws and stops the chain before GetMaxPuntaje and cargarPartida are reached.
-				iniciojs.identificadorJuego = System.Int32.Parse(((string)l));
-				UnityEngine.Debug.Log((("identificadorJuego:" + iniciojs.identificadorJuego)));
-				object x = Boo.Lang.Runtime.RuntimeServices.GetSlice(dataPairsE[0], string.Empty, new object[]{(System.Object)2});
-				if (!((x is System.String))) x =Boo.Lang.Runtime.RuntimeServices.Coerce(x, typeof(string));
-				iniciojs.salasAbiertas = System.Int32.Parse(((string)x));
-				UnityEngine.Debug.Log((("salasAbiertas: " + iniciojs.salasAbiertas)));
-				object y = Boo.Lang.Runtime.RuntimeServices.GetSlice(dataPairsE[0], string.Empty, new object[]{(System.Object)3});
-				if (!((y is System.String))) y =Boo.Lang.Runtime.RuntimeServices.Coerce(y, typeof(string));
-				iniciojs.juegoPuntajeUsuario = (object)System.Int32.Parse(((string)y));
-				UnityEngine.Debug.Log((("juegoPuntajeUsuario: " + iniciojs.juegoPuntajeUsuario)));
-				object z = Boo.Lang.Runtime.RuntimeServices.GetSlice(dataPairsE[0], string.Empty, new object[]{(System.Object)4});
-				if (!((z is System.String))) z =Boo.Lang.Runtime.RuntimeServices.Coerce(z, typeof(string));
-				iniciojs.juegoEstado = (object)System.Int32.Parse(((string)z));
-				UnityEngine.Debug.Log((("juegoEstado: " + iniciojs.juegoEstado)));
+				iniciojs.identificadorJuego = System.Int32.Parse((string)l);
+				UnityEngine.Debug.Log("identificadorJuego:" + iniciojs.identificadorJuego);
+				object x = Boo.Lang.Runtime.RuntimeServices.GetSlice(dataPairsE[0], string.Empty, new object[]{2});
+				if (!(x is string)) x = Boo.Lang.Runtime.RuntimeServices.Coerce(x, typeof(string));
+				iniciojs.salasAbiertas = System.Int32.Parse((string)x);
+				UnityEngine.Debug.Log("salasAbiertas: " + iniciojs.salasAbiertas);
+				object y = Boo.Lang.Runtime.RuntimeServices.GetSlice(dataPairsE[0], string.Empty, new object[]{3});
+				if (!(y is string)) y = Boo.Lang.Runtime.RuntimeServices.Coerce(y, typeof(string));
+				iniciojs.juegoPuntajeUsuario = System.Int32.Parse((string)y);
+				UnityEngine.Debug.Log("juegoPuntajeUsuario: " + iniciojs.juegoPuntajeUsuario);
+				object z = Boo.Lang.Runtime.RuntimeServices.GetSlice(dataPairsE[0], string.Empty, new object[]{4});
+				if (!(z is string)) z = Boo.Lang.Runtime.RuntimeServices.Coerce(z, typeof(string));
+				iniciojs.juegoEstado = System.Int32.Parse((string)z);
+				UnityEngine.Debug.Log("juegoEstado: " + iniciojs.juegoEstado);
 				this.StartCoroutine_Auto(this.GetMaxPuntaje(sUsuario));
 				// Set only after all five fields parsed, so a true value means a full saved record
 				// was read.
 				iniciojs.cargarPartida = true;
-				UnityEngine.Debug.Log((("caso 1 NombreJugador: " + iniciojs.NombreJugador)));
+				UnityEngine.Debug.Log("caso 1 NombreJugador: " + iniciojs.NombreJugador);
 			}
 			else
 			{
@@ -204,37 +199,35 @@ public class iniciojs : UnityEngine.MonoBehaviour
 		// value in place.
 		iniciojs.cargarPartida = false;
 		// Op 1 asks only for the name, with no game id.
-		System.Int32 op = (int)1;
-		string envioDatosA = UrlName + "sUsuario=" + UnityEngine.WWW.EscapeURL(((System.String)(Boo.Lang.Runtime.RuntimeServices.Coerce(sUsuario, typeof(string)))))+ "&op=" + op;
-		UnityEngine.Debug.Log((("s:" + envioDatosA)));
+		int op = 1;
+		string envioDatosA = UrlName + "sUsuario=" + UnityEngine.WWW.EscapeURL((string)Boo.Lang.Runtime.RuntimeServices.Coerce(sUsuario, typeof(string))) + "&op=" + op;
+		UnityEngine.Debug.Log("s:" + envioDatosA);
 		UnityEngine.WWW wD = new UnityEngine.WWW(envioDatosA);
-		yield return (UnityEngine.WWW)wD;
-		if (wD.error != default(string))
+		yield return wD;
+		if (wD.error != null)
 		{
-			UnityEngine.Debug.Log((("no hay datos" + wD.error)));
+			UnityEngine.Debug.Log("no hay datos" + wD.error);
 		}
 		else
 		{
-			System.Char returnCharDa = (System.Char)((System.String)(((System.String)"\n"))==null? default(System.Char) : ((System.String)(((System.String)"\n"))).ToCharArray()[0]);
-			System.Char commaCharDa = (System.Char)((System.String)(((System.String)","))==null? default(System.Char) : ((System.String)(((System.String)","))).ToCharArray()[0]);
+			char returnCharDa = '\n';
+			char commaCharDa = ',';
 			System.String[] dataLinesDa = wD.text.Split(returnCharDa);
 			System.Collections.ArrayList buildDataPairsDa = new System.Collections.ArrayList();
 			int f = 0;
-			System.String[] i = (System.String[])dataLinesDa;
-			int j = ((System.Array)i).Length;
-			while (f < j)
+			while (f < dataLinesDa.Length)
 			{
-				System.String[] dataPairDa = i[f].Split(commaCharDa);
-				buildDataPairsDa.Add((System.Object)dataPairDa);
+				System.String[] dataPairDa = dataLinesDa[f].Split(commaCharDa);
+				buildDataPairsDa.Add(dataPairDa);
 				f++;
 			}
-			object[] dataPairsDa = (object[])(((object[])(buildDataPairsDa.ToArray())));
+			object[] dataPairsDa = buildDataPairsDa.ToArray();
 			// Unlike GetNameEstado this does not check the line count; the first field of the
 			// first line is taken even if the response is empty, giving an empty name.
-			object x = Boo.Lang.Runtime.RuntimeServices.GetSlice(dataPairsDa[0], string.Empty, new object[]{(System.Object)System.Int32.Parse("0")});
-			if (!((x is System.String))) x =Boo.Lang.Runtime.RuntimeServices.Coerce(x, typeof(string));
+			object x = Boo.Lang.Runtime.RuntimeServices.GetSlice(dataPairsDa[0], string.Empty, new object[]{0});
+			if (!(x is string)) x = Boo.Lang.Runtime.RuntimeServices.Coerce(x, typeof(string));
 			iniciojs.NombreJugador = ((string)x);
-			UnityEngine.Debug.Log((("caso 2 NombreJugador:" + iniciojs.NombreJugador)));
+			UnityEngine.Debug.Log("caso 2 NombreJugador:" + iniciojs.NombreJugador);
 			// The load screen is hidden only on success; on a request error it stays as it was.
 			this.DesactivarCargarJuego();
 		}
@@ -249,32 +242,30 @@ public class iniciojs : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual System.Collections.IEnumerator GetMaxPuntaje ( System.Object sUsuario ) 
 	{
-		System.Int32 op = (int)4;
+		int op = 4;
 		// The literal 4 is sent as idJuego; identificadorJuego read from the server is not used
 		// here.
-		string UrlSend = UrlMaxPuntuacion + "sUsuario=" + UnityEngine.WWW.EscapeURL(((System.String)(Boo.Lang.Runtime.RuntimeServices.Coerce(sUsuario, typeof(string)))))+ "&idJuego=" + op;
+		string UrlSend = UrlMaxPuntuacion + "sUsuario=" + UnityEngine.WWW.EscapeURL((string)Boo.Lang.Runtime.RuntimeServices.Coerce(sUsuario, typeof(string))) + "&idJuego=" + op;
 		UnityEngine.WWW wN = new UnityEngine.WWW(UrlSend);
-		yield return (UnityEngine.WWW)wN;
-		if (wN.error != default(string))
+		yield return wN;
+		if (wN.error != null)
 		{
 			UnityEngine.MonoBehaviour.print(wN.error);
 		}
 		else
 		{
-			System.Char returnCharNames = (System.Char)((System.String)(((System.String)"\n"))==null? default(System.Char) : ((System.String)(((System.String)"\n"))).ToCharArray()[0]);
-			System.Char commaCharNames = (System.Char)((System.String)(((System.String)","))==null? default(System.Char) : ((System.String)(((System.String)","))).ToCharArray()[0]);
+			char returnCharNames = '\n';
+			char commaCharNames = ',';
 			System.String[] dataLinesNames = wN.text.Split(returnCharNames);
 			System.Collections.ArrayList buildDataPairsNames = new System.Collections.ArrayList();
 			int f = 0;
-			System.String[] i = (System.String[])dataLinesNames;
-			int j = ((System.Array)i).Length;
-			while (f < j)
+			while (f < dataLinesNames.Length)
 			{
-				System.String[] dataPairNames = i[f].Split(commaCharNames);
-				buildDataPairsNames.Add((System.Object)dataPairNames);
+				System.String[] dataPairNames = dataLinesNames[f].Split(commaCharNames);
+				buildDataPairsNames.Add(dataPairNames);
 				f++;
 			}
-			object[] dataPairsNames = (object[])(((object[])(buildDataPairsNames.ToArray())));
+			object[] dataPairsNames = buildDataPairsNames.ToArray();
 			iniciojs.sName = wN.text;
 			// A single line means no score record, so the best score defaults to "0".
 			if (dataPairsNames.Length == 1)
@@ -283,14 +274,14 @@ public class iniciojs : UnityEngine.MonoBehaviour
 			}
 			else
 			{
-				iniciojs.PuntajeUsuarioMax = Boo.Lang.Runtime.RuntimeServices.GetSlice(dataPairsNames[0], string.Empty, new object[]{(System.Object)System.Int32.Parse("0")});
+				iniciojs.PuntajeUsuarioMax = Boo.Lang.Runtime.RuntimeServices.GetSlice(dataPairsNames[0], string.Empty, new object[]{0});
 			}
 		}
 		// Runs even after a request error; PuntajeUsuarioMax then keeps its earlier value, "0" if
 		// it was never set.
 		object k = iniciojs.PuntajeUsuarioMax;
-		if (!((k is System.String))) k =Boo.Lang.Runtime.RuntimeServices.Coerce(k, typeof(string));
-		iniciojs.puntajephp = System.Int32.Parse(((string)k));
+		if (!(k is string)) k = Boo.Lang.Runtime.RuntimeServices.Coerce(k, typeof(string));
+		iniciojs.puntajephp = System.Int32.Parse((string)k);
 	}
 
 	/// <summary>
@@ -300,22 +291,22 @@ public class iniciojs : UnityEngine.MonoBehaviour
 	public virtual void  DesactivarCargarJuego (  ) 
 	{
 		UnityEngine.GameObject f;
-		if ((bool)UnityEngine.GameObject.Find("pantallaCargarDatos"))
+		if (UnityEngine.GameObject.Find("pantallaCargarDatos"))
 		{
 			f = UnityEngine.GameObject.Find("pantallaCargarDatos");
 			f.guiTexture.enabled = false;
 		}
-		if ((bool)UnityEngine.GameObject.Find("btnContinuar"))
+		if (UnityEngine.GameObject.Find("btnContinuar"))
 		{
 			f = UnityEngine.GameObject.Find("btnContinuar");
 			f.guiTexture.enabled = false;
 		}
-		if ((bool)UnityEngine.GameObject.Find("btnNuevo"))
+		if (UnityEngine.GameObject.Find("btnNuevo"))
 		{
 			f = UnityEngine.GameObject.Find("btnNuevo");
 			f.guiTexture.enabled = false;
 		}
-		if ((bool)UnityEngine.GameObject.Find("imgHacer"))
+		if (UnityEngine.GameObject.Find("imgHacer"))
 		{
 			f = UnityEngine.GameObject.Find("imgHacer");
 			f.guiTexture.enabled = false;
@@ -328,22 +319,22 @@ public class iniciojs : UnityEngine.MonoBehaviour
 	public virtual void  ActivarCargarJuego (  ) 
 	{
 		UnityEngine.GameObject f;
-		if ((bool)UnityEngine.GameObject.Find("pantallaCargarDatos"))
+		if (UnityEngine.GameObject.Find("pantallaCargarDatos"))
 		{
 			f = UnityEngine.GameObject.Find("pantallaCargarDatos");
 			f.guiTexture.enabled = true;
 		}
-		if ((bool)UnityEngine.GameObject.Find("btnContinuar"))
+		if (UnityEngine.GameObject.Find("btnContinuar"))
 		{
 			f = UnityEngine.GameObject.Find("btnContinuar");
 			f.guiTexture.enabled = true;
 		}
-		if ((bool)UnityEngine.GameObject.Find("btnNuevo"))
+		if (UnityEngine.GameObject.Find("btnNuevo"))
 		{
 			f = UnityEngine.GameObject.Find("btnNuevo");
 			f.guiTexture.enabled = true;
 		}
-		if ((bool)UnityEngine.GameObject.Find("imgHacer"))
+		if (UnityEngine.GameObject.Find("imgHacer"))
 		{
 			f = UnityEngine.GameObject.Find("imgHacer");
 			f.guiTexture.enabled = true;
