@@ -69,7 +69,7 @@ public class AstridEnergia : MonoBehaviour
         if (LetreroSala.tiempoLetreroSala >= 2)
         {
             LetreroSala.tiempoLetreroSala = 0;
-            AstridEnergia.FUEL += -1;
+            AstridEnergia.FUEL -= 1;
         };
     }
     /// <summary>
@@ -79,7 +79,7 @@ public class AstridEnergia : MonoBehaviour
     {
         if (LetreroSala.tiempoLetreroSala >= 2)
         {
-            AstridEnergia.FUEL += -1;
+            AstridEnergia.FUEL -= 1;
         };
     }
 }

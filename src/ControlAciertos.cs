@@ -9,7 +9,7 @@ public class ControlAciertos : MonoBehaviour
         if (ElementoElegido.aciertos == 1)
         {
             ElementoElegido.aciertos = 0;
-            ElementoElegido.aciertosTotales += -1;
+            ElementoElegido.aciertosTotales -= 1;
         };
     }
 }

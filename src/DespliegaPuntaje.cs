@@ -48,8 +48,8 @@ public class DespliegaPuntaje : MonoBehaviour {
 		else{
 			
 			//desagrupamos la string formalmente
-			char returnChar = "\n"[0];
-			char commaChar = ","[0];
+			char returnChar = '\n';
+			char commaChar = ',';
 			string[] dataLines = hs_get.text.Split (returnChar);
 			
 			System.Collections.ArrayList buildDataPairs = new System.Collections.ArrayList();

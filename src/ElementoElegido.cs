@@ -140,8 +140,8 @@ public class ElementoElegido : MonoBehaviour
 	{
 		// Keeps only the text before the first "(", so "Gato (Instance)" gives "Gato ".
 		figNombre = string.Empty + renderer.material.name;
-		char c = "("[0];
-		char c2 = ")"[0];
+		char c = '(';
+		char c2 = ')';
 		string[] source = figNombre.Split(new char[1] { c });
 		System.Collections.ArrayList arrayList = new System.Collections.ArrayList();
 		string[] array = source;

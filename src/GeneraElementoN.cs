@@ -38,7 +38,7 @@ public class GeneraElementoN : MonoBehaviour
     public virtual bool isOkXY(int posx, int posy)
     {
         // Both coordinates must lie in 0 to Tamano-1.
-        return 0 <= posx && posx < Tamano && 0 <= posy && posy < Tamano ? true : false;
+        return 0 <= posx && posx < Tamano && 0 <= posy && posy < Tamano;
     }
     public virtual Transform DameBloque(int posx, int posy)
     {

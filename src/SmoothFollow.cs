@@ -15,7 +15,7 @@ public class SmoothFollow : MonoBehaviour
     public float rotationDamping = 3.0f;
     public virtual void LateUpdate()
     {
-        if (!((Object)target))
+        if (!target)
         {
             return;
         };

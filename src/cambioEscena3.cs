@@ -24,6 +24,6 @@ public class cambioEscena3 : MonoBehaviour
     }
     public virtual void OnGUI()
     {
-        GUI.Button(new Rect(((float)Screen.width - 100), ((float)Screen.height - 30), (float)100, (float)30), "Saltar intro");
+        GUI.Button(new Rect(Screen.width - 100, Screen.height - 30, 100, 30), "Saltar intro");
     }
 }

@@ -23,6 +23,6 @@ public class cambioEscena4 : MonoBehaviour
     public virtual void OnGUI()
     {
         // Drawn 100 by 30 in the bottom-right corner.
-        GUI.Button(new Rect(((float)Screen.width - 100), ((float)Screen.height - 30), (float)100, (float)30), "Saltar intro");
+        GUI.Button(new Rect(Screen.width - 100, Screen.height - 30, 100, 30), "Saltar intro");
     }
 }

@@ -19,10 +19,10 @@ public class creditos : MonoBehaviour
 	public virtual void  OnGUI ()
 	{
 		// Fixed-size boxes, staggered to the right as they go down.
-		GUI.Box(new Rect((int)10, (int)10, (int)250, (int)28), "Dirección:  Laura Méndez");
-		GUI.Box(new Rect((int)20, (int)40, (int)250, (int)28), "Arte:  Tomás Rivera");
-		GUI.Box(new Rect((int)30, (int)70, (int)250, (int)28), "3D:  Sergio Luna");
-		GUI.Box(new Rect((int)50, (int)100, (int)250, (int)28), "Programación:  Pablo Ortega");
+		GUI.Box(new Rect(10, 10, 250, 28), "Dirección:  Laura Méndez");
+		GUI.Box(new Rect(20, 40, 250, 28), "Arte:  Tomás Rivera");
+		GUI.Box(new Rect(30, 70, 250, 28), "3D:  Sergio Luna");
+		GUI.Box(new Rect(50, 100, 250, 28), "Programación:  Pablo Ortega");
 	}
 	
 	/// <summary>

@@ -222,7 +222,7 @@ public class dbScoreLevel : MonoBehaviour {
 			{ 	  			
 				pasoJuego=((string[])var[0])[0];
 				Debug.Log("pasoJuego:"+pasoJuego);
-				identificadorJuego=(int)int.Parse(pasoJuego.ToString());
+				identificadorJuego=int.Parse(pasoJuego.ToString());
 				Debug.Log("identificadorJuego:"+identificadorJuego);
 			}
 		}

@@ -84,8 +84,8 @@ public class iniciojs_oldDB : MonoBehaviour {
 		else{
 			
 			//desagrupamos la string formalmente
-			char returnCharE = "\n"[0];
-			char commaCharE = ","[0];
+			char returnCharE = '\n';
+			char commaCharE = ',';
 			// Splitting always yields at least one element. A single record ending in a newline,
 			// such as "Ana,4,2,150,1\n", yields two elements, the second empty.
 			string[] dataLinesE = wE.text.Split (returnCharE);
@@ -164,8 +164,8 @@ public class iniciojs_oldDB : MonoBehaviour {
 		else{
 			
 			//desagrupamos la string formalmente
-			char returnCharDa = "\n"[0];
-			char commaCharDa = ","[0];
+			char returnCharDa = '\n';
+			char commaCharDa = ',';
 			string[] dataLinesDa = wD.text.Split (returnCharDa);
 			
 			System.Collections.ArrayList buildDataPairsDa = new System.Collections.ArrayList();
@@ -210,8 +210,8 @@ public class iniciojs_oldDB : MonoBehaviour {
 			print(wPM.error);
 		else{	
 			//desagrupamos la string formalmente
-			char returnCharPM = "\n"[0];
-			char commaCharPM = ","[0];
+			char returnCharPM = '\n';
+			char commaCharPM = ',';
 			string[] dataLinesPM = wPM.text.Split (returnCharPM);
 			
 			System.Collections.ArrayList buildDataPairsPM = new System.Collections.ArrayList();

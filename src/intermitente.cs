@@ -31,7 +31,7 @@ public class intermitente : MonoBehaviour
 			if (Time.time >= 15)
 			{
 				int index = (int)(Time.time / changeInterval);
-				index = (int) index % textures.Length;
+				index = index % textures.Length;
 				renderer.material.mainTexture = textures[index];
 				// Alternates red and white each second since level load.
 				if (Time.timeSinceLevelLoad % 2 < 1)
