@@ -140,26 +140,23 @@ public class ElementoElegido : MonoBehaviour
 	{
 		// Keeps only the text before the first "(", so "Gato (Instance)" gives "Gato ".
 		figNombre = string.Empty + renderer.material.name;
-		char c = '(';
-		char c2 = ')';
-		string[] source = figNombre.Split(new char[1] { c });
-		System.Collections.ArrayList arrayList = new System.Collections.ArrayList();
-		string[] array = source;
-		string[] array2;
-		foreach (string arg in array)
+		char abreParentesis = '(';
+		char cierraParentesis = ')';
+		string[] partes = figNombre.Split(new char[1] { abreParentesis });
+		System.Collections.ArrayList listaPartes = new System.Collections.ArrayList();
+		foreach (string parte in partes)
 		{
-			array2 = arg.Split(new char[1] { c2 });
-			arrayList.Add(array2);
+			listaPartes.Add(parte.Split(new char[1] { cierraParentesis }));
 		}
-		object[] array3 = arrayList.ToArray();
-		figNombre = ((string[])array3[0])[0];
+		object[] partesDivididas = listaPartes.ToArray();
+		figNombre = ((string[])partesDivididas[0])[0];
 	}
 
 	public virtual void elementoElegido()
 	{
-		string text = gameObject.name;
-		string text2 = string.Empty + GeneraPlantilla.id_catDb;
-		if (text2 == text)
+		string nombre = gameObject.name;
+		string idCategoria = string.Empty + GeneraPlantilla.id_catDb;
+		if (idCategoria == nombre)
 		{
 			UnityEngine.Object.Instantiate(Pstars, transform.position, transform.rotation);
 			UnityEngine.Object.Destroy(gameObject);
@@ -169,12 +166,12 @@ public class ElementoElegido : MonoBehaviour
 			aciertosTotales++;
 			aciertosDB();
 		}
-		else if (string.Empty + 99 == text)
+		else if (string.Empty + 99 == nombre)
 		{
 			figNombre = string.Empty;
 			logo++;
 			UnityEngine.Object.Destroy(gameObject);
-			Debug.Log(" logo " + text + logo);
+			Debug.Log(" logo " + nombre + logo);
 			SoundMicro = true;
 		}
 		else
@@ -182,8 +179,8 @@ public class ElementoElegido : MonoBehaviour
 			AudioSource.PlayClipAtPoint(clip, new Vector3(5f, 1f, 2f));
 			errores++;
 			// Misses allowed grow with the level: sala 2 resets on the fourth miss.
-			int num = Level2.sala + 2;
-			if (errores >= num)
+			int erroresPermitidos = Level2.sala + 2;
+			if (errores >= erroresPermitidos)
 			{
 				errores = 0;
 				fondo.tiempoJuego = 0;

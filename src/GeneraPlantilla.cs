@@ -7,7 +7,7 @@ using UnityEngine;
 [System.Serializable]
 public class GeneraPlantilla : MonoBehaviour
 {
-	public static int m4;
+	public static int contadorFiguras;
 
 	public string[] arregloAcentos;
 	public GUISkin newSkin;
@@ -218,7 +218,7 @@ public class GeneraPlantilla : MonoBehaviour
 			{
 				for (int filaGrid = 0; filaGrid < tilesx; filaGrid++)
 				{
-					m4++;
+					contadorFiguras++;
 					int[] elemento = (int[])todos[0];
 					// Tiles are spaced 1.3 units apart in x and 1.35 in y, then shifted by the
 					// room's offsets. In room 1 x runs from 0 * 1.3 + 0.6 = 0.6 to 4 * 1.3 + 0.6 =

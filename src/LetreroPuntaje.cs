@@ -5,9 +5,9 @@ public class LetreroPuntaje : MonoBehaviour {
 
 	public virtual void OnGUI (){
 		// Find runs on every GUI event, and the label must exist in the scene.
-		GameObject LetusMp = GameObject.Find ("textoPuntaje");
+		GameObject mostrarPuntaje = GameObject.Find ("textoPuntaje");
 		
-		LetusMp.guiText.text = 	string.Concat("Mejor Puntaje: ", iniciojs.puntajephp);
+		mostrarPuntaje.guiText.text = 	string.Concat("Mejor Puntaje: ", iniciojs.puntajephp);
 	}
 
 	

@@ -5,8 +5,8 @@ public class LetreroUsuario : MonoBehaviour {
 	
 	public virtual void OnGUI (){
 		// Re-read on every GUI event, so the name appears once the fetch completes.
-		GameObject LetusNj = GameObject.Find ("textoUsuario");
-		LetusNj.guiText.text = "Bienvenido: " + iniciojs.NombreJugador;
+		GameObject mostrarUsuario = GameObject.Find ("textoUsuario");
+		mostrarUsuario.guiText.text = "Bienvenido: " + iniciojs.NombreJugador;
 	}
 
 	

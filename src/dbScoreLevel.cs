@@ -217,10 +217,10 @@ public class dbScoreLevel : MonoBehaviour {
 		  {
 			postData.Add(dataValue.Split(wordSplitter));
 		  }
-		  object[] var=postData.ToArray();
-		  if (var.Length>1)
+		  object[] filas=postData.ToArray();
+		  if (filas.Length>1)
 			{ 	  			
-				pasoJuego=((string[])var[0])[0];
+				pasoJuego=((string[])filas[0])[0];
 				Debug.Log("pasoJuego:"+pasoJuego);
 				identificadorJuego=int.Parse(pasoJuego.ToString());
 				Debug.Log("identificadorJuego:"+identificadorJuego);
@@ -252,17 +252,17 @@ public class dbScoreLevel : MonoBehaviour {
 		   {
 				postData.Add(dataValue.Split(wordSplitter));
 		   }
-		  object[] var=postData.ToArray();
+		  object[] filas=postData.ToArray();
 		  string respuesta=highscore_url.text;
 		  string respuesta1;
-		  if (var.Length == 1)
+		  if (filas.Length == 1)
 			 {
 		  		respuesta1="1";
 			 }
 			else
 			{
 		  		
-			 respuesta1=((string[])var[0])[0];
+			 respuesta1=((string[])filas[0])[0];
 			} 
 		  int num=int.Parse(respuesta1);
 		  puntajephpN = num;
