@@ -67,8 +67,6 @@ public class DespliegaPuntaje : MonoBehaviour {
 			
 		}
 		
-		string formTextB = hs_get.text;
-		// formTextB is read before the request is disposed.
 		hs_get.Dispose();
 		
 	}

@@ -190,7 +190,6 @@ public class dbScoreLevel : MonoBehaviour {
 		if(!string.IsNullOrEmpty(hs_postMax.error)) //This if statement checks the results the php script sent back.
 			print("There was an error posting the high score: " + hs_postMax.error); //If the results returned an error, then it tells you what happened!
 
-		 string formText = hs_postMax.text;
 		 hs_postMax.Dispose();	
     }
 	public IEnumerator funcionIdentificadorJuego(int uid)
@@ -227,7 +226,6 @@ public class dbScoreLevel : MonoBehaviour {
 			}
 		}
         
-        string formText=hs_post.text;
 		hs_post.Dispose();
     }	
 	 public IEnumerator  GetMaxPuntaje(object sUsuario)
@@ -253,7 +251,6 @@ public class dbScoreLevel : MonoBehaviour {
 				postData.Add(dataValue.Split(wordSplitter));
 		   }
 		  object[] filas=postData.ToArray();
-		  string respuesta=highscore_url.text;
 		  string respuesta1;
 		  if (filas.Length == 1)
 			 {
@@ -264,8 +261,7 @@ public class dbScoreLevel : MonoBehaviour {
 		  		
 			 respuesta1=((string[])filas[0])[0];
 			} 
-		  int num=int.Parse(respuesta1);
-		  puntajephpN = num;
+		  puntajephpN = int.Parse(respuesta1);
 		}
 	} 
 }
