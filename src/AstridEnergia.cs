@@ -53,12 +53,12 @@ public class AstridEnergia : MonoBehaviour
                             if (nivel == 0)
                             {
                                 Application.LoadLevel("finMuseo");
-                            };
-                        };
-                    };
-                };
-            };
-        };
+                            }
+                        }
+                    }
+                }
+            }
+        }
     }
     /// <summary>
     /// Costs one unit only once the timer reaches 2, and resets it so the next loss needs another
@@ -70,7 +70,7 @@ public class AstridEnergia : MonoBehaviour
         {
             LetreroSala.tiempoLetreroSala = 0;
             AstridEnergia.FUEL -= 1;
-        };
+        }
     }
     /// <summary>
     /// Does not reset the timer: with FUEL 5 and the timer at 3, three calls leave FUEL at 2.
@@ -80,6 +80,6 @@ public class AstridEnergia : MonoBehaviour
         if (LetreroSala.tiempoLetreroSala >= 2)
         {
             AstridEnergia.FUEL -= 1;
-        };
+        }
     }
 }

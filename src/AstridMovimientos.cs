@@ -26,12 +26,12 @@ public class AstridMovimientos : MonoBehaviour
         if (otherT)
         {
             distT = Vector3.Distance(otherT.position, transform.position);
-        };
+        }
         float distK = Mathf.Infinity;
         if (otherK)
         {
             distK = Vector3.Distance(otherK.position, transform.position);
-        };
+        }
         if (distT <= 0.5f)
         {
             // Moves 0.1 on local x and z per call; otherA must be assigned.
@@ -42,8 +42,8 @@ public class AstridMovimientos : MonoBehaviour
             if (distK <= 0.2f)
             {
                 otherA.transform.Translate(0.1f, 0, 0.1f);
-            };
-        };
+            }
+        }
     }
     public virtual void Update()
     {

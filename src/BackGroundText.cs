@@ -60,11 +60,11 @@ public class BackGroundText : MonoBehaviour
                             if (RuntimeServices.EqualityOperator(palabraActual, 0))
                             {
                                 guiTexture.texture = palabra_0;
-                            };
-                        };
-                    };
-                };
-            };
-        };
+                            }
+                        }
+                    }
+                }
+            }
+        }
     }
 }

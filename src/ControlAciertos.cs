@@ -10,6 +10,6 @@ public class ControlAciertos : MonoBehaviour
         {
             ElementoElegido.aciertos = 0;
             ElementoElegido.aciertosTotales -= 1;
-        };
+        }
     }
 }

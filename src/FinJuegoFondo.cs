@@ -11,7 +11,7 @@ public class FinJuegoFondo : MonoBehaviour
         if (Level2.sala == 0 || RuntimeServices.EqualityOperator(Level2.sala, string.Empty))
         {
             Level2.sala = 1;
-        };
+        }
         // Rooms are numbered from 1, so sala 1 uses materials[0]; the array needs at least sala
         // entries.
         Material p = materials[Level2.sala - 1];

@@ -30,10 +30,10 @@ public class GeneraElementoN : MonoBehaviour
                 for (int k = 0; k <= capas - 1; k++)
                 {
                     RuntimeServices.SetSlice(RuntimeServices.GetSlice(RuntimeServices.GetSlice(this, "Bloques", new object[] { i }), string.Empty, new object[] { j }), string.Empty, new object[] { k, null });
-                };
+                }
                 RuntimeServices.SetSlice(RuntimeServices.GetSlice(RuntimeServices.GetSlice(this, "Bloques", new object[] { i }), string.Empty, new object[] { j }), string.Empty, new object[] { 3, 0 });
-            };
-        };
+            }
+        }
     }
     public virtual bool isOkXY(int posx, int posy)
     {
@@ -52,7 +52,7 @@ public class GeneraElementoN : MonoBehaviour
         else
         {
             result = null;
-        };
+        }
         return result;
     }
     public virtual Transform DameElem(int posx, int posy)
@@ -67,7 +67,7 @@ public class GeneraElementoN : MonoBehaviour
         else
         {
             result = null;
-        };
+        }
         return result;
     }
     public virtual void Update()

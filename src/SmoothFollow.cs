@@ -18,7 +18,7 @@ public class SmoothFollow : MonoBehaviour
         if (!target)
         {
             return;
-        };
+        }
         // Early out if we don't have a target
         // Calculate the current rotation angles
         float wantedRotationAngle = target.eulerAngles.y;

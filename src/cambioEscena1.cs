@@ -18,7 +18,7 @@ public class cambioEscena1 : MonoBehaviour
         if (Input.anyKeyDown)
         {
             Application.LoadLevel("Museo");
-        };
+        }
     }
     public virtual void OnGUI()
     {

@@ -20,7 +20,7 @@ public class cambioEscena3 : MonoBehaviour
         if (Input.anyKeyDown)
         {
             Application.LoadLevel("Museo");
-        };
+        }
     }
     public virtual void OnGUI()
     {
