@@ -86,9 +86,7 @@ public class iniciojs : UnityEngine.MonoBehaviour
 			{
 				// Takes the first '*'-separated field of the second '$' segment as the user id; a
 				// page with no '$' leaves the id unset and starts nothing.
-				object k = Boo.Lang.Runtime.RuntimeServices.GetSlice(dataPairsP[1], string.Empty, new object[]{0});
-				if (!(k is string)) k = Boo.Lang.Runtime.RuntimeServices.Coerce(k, typeof(string));
-				iniciojs.sUsuario = ((string)k);
+				iniciojs.sUsuario = ((string[])dataPairsP[1])[0];
 				// int.Parse throws on a non-numeric field, so the coroutine ends here and
 				// GetNameEstado is never started.
 				iniciojs.uidphp = System.Int32.Parse(iniciojs.sUsuario);
@@ -155,26 +153,16 @@ public class iniciojs : UnityEngine.MonoBehaviour
 			{
 				// Only the first line is read: fields 0 to 4 are name, game id, open rooms, saved
 				// score and state, in that order.
-				object k = Boo.Lang.Runtime.RuntimeServices.GetSlice(dataPairsE[0], string.Empty, new object[]{0});
-				if (!(k is string)) k = Boo.Lang.Runtime.RuntimeServices.Coerce(k, typeof(string));
-				iniciojs.NombreJugador = ((string)k);
-				object l = Boo.Lang.Runtime.RuntimeServices.GetSlice(dataPairsE[0], string.Empty, new object[]{1});
-				if (!(l is string)) l = Boo.Lang.Runtime.RuntimeServices.Coerce(l, typeof(string));
+				iniciojs.NombreJugador = ((string[])dataPairsE[0])[0];
 				// Each numeric field goes through int.Parse, so a blank or non-numeric value
 				// throws and stops the chain before GetMaxPuntaje and cargarPartida are reached.
-				iniciojs.identificadorJuego = System.Int32.Parse((string)l);
+				iniciojs.identificadorJuego = System.Int32.Parse(((string[])dataPairsE[0])[1]);
 				UnityEngine.Debug.Log("identificadorJuego:" + iniciojs.identificadorJuego);
-				object x = Boo.Lang.Runtime.RuntimeServices.GetSlice(dataPairsE[0], string.Empty, new object[]{2});
-				if (!(x is string)) x = Boo.Lang.Runtime.RuntimeServices.Coerce(x, typeof(string));
-				iniciojs.salasAbiertas = System.Int32.Parse((string)x);
+				iniciojs.salasAbiertas = System.Int32.Parse(((string[])dataPairsE[0])[2]);
 				UnityEngine.Debug.Log("salasAbiertas: " + iniciojs.salasAbiertas);
-				object y = Boo.Lang.Runtime.RuntimeServices.GetSlice(dataPairsE[0], string.Empty, new object[]{3});
-				if (!(y is string)) y = Boo.Lang.Runtime.RuntimeServices.Coerce(y, typeof(string));
-				iniciojs.juegoPuntajeUsuario = System.Int32.Parse((string)y);
+				iniciojs.juegoPuntajeUsuario = System.Int32.Parse(((string[])dataPairsE[0])[3]);
 				UnityEngine.Debug.Log("juegoPuntajeUsuario: " + iniciojs.juegoPuntajeUsuario);
-				object z = Boo.Lang.Runtime.RuntimeServices.GetSlice(dataPairsE[0], string.Empty, new object[]{4});
-				if (!(z is string)) z = Boo.Lang.Runtime.RuntimeServices.Coerce(z, typeof(string));
-				iniciojs.juegoEstado = System.Int32.Parse((string)z);
+				iniciojs.juegoEstado = System.Int32.Parse(((string[])dataPairsE[0])[4]);
 				UnityEngine.Debug.Log("juegoEstado: " + iniciojs.juegoEstado);
 				this.StartCoroutine_Auto(this.GetMaxPuntaje(sUsuario));
 				// Set only after all five fields parsed, so a true value means a full saved record
@@ -224,9 +212,7 @@ public class iniciojs : UnityEngine.MonoBehaviour
 			object[] dataPairsDa = buildDataPairsDa.ToArray();
 			// Unlike GetNameEstado this does not check the line count; the first field of the
 			// first line is taken even if the response is empty, giving an empty name.
-			object x = Boo.Lang.Runtime.RuntimeServices.GetSlice(dataPairsDa[0], string.Empty, new object[]{0});
-			if (!(x is string)) x = Boo.Lang.Runtime.RuntimeServices.Coerce(x, typeof(string));
-			iniciojs.NombreJugador = ((string)x);
+			iniciojs.NombreJugador = ((string[])dataPairsDa[0])[0];
 			UnityEngine.Debug.Log("caso 2 NombreJugador:" + iniciojs.NombreJugador);
 			// The load screen is hidden only on success; on a request error it stays as it was.
 			this.DesactivarCargarJuego();
@@ -274,14 +260,12 @@ public class iniciojs : UnityEngine.MonoBehaviour
 			}
 			else
 			{
-				iniciojs.PuntajeUsuarioMax = Boo.Lang.Runtime.RuntimeServices.GetSlice(dataPairsNames[0], string.Empty, new object[]{0});
+				iniciojs.PuntajeUsuarioMax = ((string[])dataPairsNames[0])[0];
 			}
 		}
 		// Runs even after a request error; PuntajeUsuarioMax then keeps its earlier value, "0" if
 		// it was never set.
-		object k = iniciojs.PuntajeUsuarioMax;
-		if (!(k is string)) k = Boo.Lang.Runtime.RuntimeServices.Coerce(k, typeof(string));
-		iniciojs.puntajephp = System.Int32.Parse((string)k);
+		iniciojs.puntajephp = System.Int32.Parse((string)iniciojs.PuntajeUsuarioMax);
 	}
 
 	/// <summary>
